@@ -75,6 +75,13 @@ namespace tests
             MainPanel.Controls.OfType<System.Windows.Forms.Button>().Single().PerformClick();
         }
 
+        /// <summary>Answers the modal dialog with this title, when it opens, by typing a name, or cancels it.</summary>
+        public static System.Diagnostics.Process Answer(string title, string name)
+        {
+            string keys = name == null ? "xdotool key Escape" : $"xdotool type --delay 20 '{name}' && xdotool key Return";
+            return System.Diagnostics.Process.Start("bash", $"-c \"xdotool search --sync --name '^{title}$' && sleep 1 && {keys}\"");
+        }
+
         /// <summary>The value of a KEY=value line of a written player file.</summary>
         public static int Rating(string[] record, string key) => int.Parse(record.Single(l => l.StartsWith(key + "=")).Substring(key.Length + 1));
     }
