@@ -73,5 +73,13 @@ namespace tests
             Generate(82, goals: 10);
             Assert.Equal("Ivan Ivanov (" + (DateTime.Today.Year - 25) + ") - 6’0\" ft; 198 lbs", Read("log.txt")[3]);
         }
+
+        [Fact]
+        public void An_empty_file_name_opens_attributes()
+        {
+            Start(Ini(file: ""), Player(5));
+            Assert.Equal(1, x_open);
+            Assert.Contains("Position: Goalkeeper", Labels());
+        }
     }
 }
