@@ -82,7 +82,7 @@ namespace PABCSystem
         {
             name = name.Replace('\\', '/');
             if (name.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
-                Process.Start(new ProcessStartInfo(name) { UseShellExecute = false });
+                Process.Start(new ProcessStartInfo(Path.GetFullPath(name)) { UseShellExecute = false });
             else
                 Process.Start(new ProcessStartInfo("xdg-open") { Arguments = "\"" + name + "\"", UseShellExecute = false });
         }
