@@ -12,6 +12,12 @@ using static overall_editor_9.overall_editor_9;
 
 namespace tests
 {
+    /// <summary>Takes the test's window off the screen when the test ends.</summary>
+    public abstract class EditorTest : IDisposable
+    {
+        public void Dispose() => MainForm?.Dispose();
+    }
+
     /// <summary>Starts the program's own code in a new working folder, as a new process would.</summary>
     static class Editor
     {

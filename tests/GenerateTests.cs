@@ -7,7 +7,7 @@ using static overall_editor_9.overall_editor_9;
 
 namespace tests
 {
-    public class GenerateTests
+    public class GenerateTests : EditorTest
     {
         static readonly int Year = DateTime.Today.Year - 25;
 

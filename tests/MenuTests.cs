@@ -7,7 +7,7 @@ using static overall_editor_9.overall_editor_9;
 
 namespace tests
 {
-    public class MenuTests
+    public class MenuTests : EditorTest
     {
         /// <summary>Runs a Help item with a recording xdg-open first on PATH; gives what it was handed.</summary>
         static string Opened(Action<FormsABC.MenuItem> item)

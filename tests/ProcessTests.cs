@@ -37,7 +37,12 @@ namespace tests
         }
 
         /// <summary>The id of the window with this title, once it shows.</summary>
-        public static string Window(string title) => Xdotool($"search --sync --name '^{title}$'").Split('\n')[0];
+        public static string Window(string title)
+        {
+            string window = Xdotool($"search --sync --name '^{title}$'").Split('\n')[0];
+            Xdotool("windowfocus " + window);
+            return window;
+        }
 
         public static void Click(string window, int x, int y)
         {

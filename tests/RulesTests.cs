@@ -7,7 +7,7 @@ using static overall_editor_9.overall_editor_9;
 
 namespace tests
 {
-    public class RulesTests
+    public class RulesTests : EditorTest
     {
         static readonly string[] SkaterRatings = "SPEE AGIL ENDU HERO PASS POTE AGGR ACCE BALA SPOW SACC DEKG PUCK FACE CHKG TOUG INJU PENA PRES WPOW WACC".Split(' ');
 

@@ -6,7 +6,7 @@ using static overall_editor_9.overall_editor_9;
 
 namespace tests
 {
-    public class StartTests
+    public class StartTests : EditorTest
     {
         static readonly int Year = DateTime.Today.Year - 25;
         static readonly string Age = (DateTime.Today.DayOfYear == 1 ? 26 : 25).ToString();
