@@ -138,7 +138,7 @@ namespace tests
             Program.Click(window, 163, 14);    // Settings
             Program.Click(window, 222, 38);    // Open settings
             program.Exited();
-            Assert.Equal("nastroyki=yes", File.ReadAllLines(program.Path("nastroyki.ini"))[5]);
+            Assert.Equal(Ini(settings: "yes"), File.ReadAllLines(program.Path("nastroyki.ini")));
             Program.Window(Program.SettingsTitle);
         }
 

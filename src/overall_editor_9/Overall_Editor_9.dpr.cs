@@ -65,7 +65,7 @@ namespace overall_editor_9
 			writeln(nastroyki, system2); 
 			writeln(nastroyki, LogSetting); 
 			writeln(nastroyki, league2); 
-			writeln(nastroyki, nv2_file); 
+			writeln(nastroyki, "nv2_file=", nv2_file); 
 			// Written last, after all the values, as the final line of the file.
 			writeln(nastroyki, "nastroyki=yes"); 
 			Close(nastroyki); 
