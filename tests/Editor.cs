@@ -25,6 +25,17 @@ namespace tests
 
         public static string Path(string name) => System.IO.Path.Combine(Folder, name);
 
+        /// <summary>A new empty folder for one test's files.</summary>
+        public static string NewFolder()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "oe9-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>A file that the build put beside the tests: the program, its run-time files, test data.</summary>
+        public static string Built(string name) => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+
         public static string[] Read(string name) => File.ReadAllLines(Path(name));
 
         public static string[] Ini(string lang = "english", string units = "international", string log = "yes",
@@ -55,9 +66,8 @@ namespace tests
         public static void Start(string[] ini, string[] player, string file = "attributes.nv2")
         {
             MainForm?.Dispose();
-            Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "oe9-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "badge.ico"), Path("badge.ico"));
+            Folder = NewFolder();
+            File.Copy(Built("badge.ico"), Path("badge.ico"));
             File.WriteAllLines(Path("nastroyki.ini"), ini);
             File.WriteAllLines(Path(file), player);
             Directory.SetCurrentDirectory(Folder);

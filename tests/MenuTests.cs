@@ -12,9 +12,8 @@ namespace tests
         /// <summary>Runs a Help item with a recording xdg-open first on PATH; gives what it was handed.</summary>
         static string Opened(Action<FormsABC.MenuItem> item)
         {
-            string bin = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "oe9-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(bin);
-            File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "xdg-open"), System.IO.Path.Combine(bin, "xdg-open"));
+            string bin = NewFolder();
+            File.Copy(Built("data/xdg-open"), System.IO.Path.Combine(bin, "xdg-open"));
             Process.Start("chmod", "+x " + System.IO.Path.Combine(bin, "xdg-open")).WaitForExit();
             string record = System.IO.Path.Combine(bin, "record"), path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("XDG_OPEN_RECORD", record);
@@ -38,7 +37,7 @@ namespace tests
         public void Help_hands_the_help_file_to_the_opener()
         {
             Assert.Equal("help/russian.chm", Opened(spravka));
-            Assert.True(File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help", "russian.chm")));
+            Assert.True(File.Exists(Built("help/russian.chm")));
         }
 
         [Fact]
@@ -46,7 +45,7 @@ namespace tests
         {
             Start(Ini(), Player(1));
             Directory.CreateDirectory(Editor.Path("application"));
-            File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "application", "converter.exe"), Editor.Path("application/converter.exe"));
+            File.Copy(Built("application/converter.exe"), Editor.Path("application/converter.exe"));
             converter(null);
             try { Program.Window("Converter \\(stand-in\\)"); }
             finally { Process.Start("pkill", "-f " + Editor.Path("application/converter.exe")).WaitForExit(); }

@@ -11,14 +11,13 @@ namespace tests
     sealed class Program : IDisposable
     {
         public const string EditorTitle = "Overall Editor 9   by Ivan Petrov", SettingsTitle = "Settings Overal Editor 9";
-        public readonly string Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "oe9-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = NewFolder();
         public readonly Process First;
 
         public Program(string[] ini, params (string name, string[] lines)[] files)
         {
-            Directory.CreateDirectory(Folder);
             foreach (var name in new[] { "overall_editor_9.exe", "badge.ico" })
-                File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path(name));
+                File.Copy(Built(name), Path(name));
             File.WriteAllLines(Path("nastroyki.ini"), ini);
             foreach (var (name, lines) in files) File.WriteAllLines(Path(name), lines);
             First = Process.Start(new ProcessStartInfo("mono", "overall_editor_9.exe") { WorkingDirectory = Folder, UseShellExecute = false });
