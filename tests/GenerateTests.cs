@@ -56,11 +56,18 @@ namespace tests
         }
 
         [Fact]
-        public void Save_as_writes_the_record_to_the_chosen_file_too()
+        public void Save_as_writes_the_record_to_the_chosen_file_too_and_nothing_when_cancelled()
         {
             Start(Ini(log: "no"), Player(2));
             mfield.Value = 82;
             gfield.Value = 30;
+            using (var answer = Answer("Save file as", null))
+            {
+                save_nv2(null);
+                answer.WaitForExit();
+            }
+            Assert.Equal(new[] { "attributes.nv2", "badge.ico", "nastroyki.ini" }, Directory.GetFiles(Folder).Select(System.IO.Path.GetFileName).OrderBy(n => n));
+            Assert.Equal("attributes.nv2", nv2_file);
             string chosen = Editor.Path("saved.nv2");
             using (var answer = Answer("Save file as", chosen))
             {

@@ -52,7 +52,8 @@ namespace tests
 
         public void Dispose()
         {
-            Process.Start("pkill", $"-f {Path("overall_editor_9.exe")}").WaitForExit();
+            Process.Start("pkill", $"-f {Path("overall_editor_9.exe")}").WaitForExit();   // the copies it started
+            if (!First.HasExited) First.Kill();
             First.WaitForExit(5000);
         }
     }
@@ -116,7 +117,7 @@ namespace tests
         }
 
         [Fact]
-        public void Cancelled_open_restarts_on_attributes()
+        public void Cancelled_open_leaves_the_editor_and_its_settings_as_they_were()
         {
             using var program = new Program(Ini(), ("attributes.nv2", Player(1)));
             string window = Program.Window(Program.EditorTitle);
@@ -124,9 +125,8 @@ namespace tests
             Program.Click(window, 99, 37);
             Program.Window("Open");
             Program.Xdotool("key Escape");
-            program.Exited();
-            Assert.Equal("nv2_file=", File.ReadAllLines(program.Path("nastroyki.ini"))[4]);
-            Program.Window(Program.EditorTitle);
+            Assert.False(program.First.WaitForExit(3000), "the program ended");
+            Assert.Equal(Ini(), File.ReadAllLines(program.Path("nastroyki.ini")));
         }
 
         [Fact]

@@ -20,7 +20,8 @@ public partial class overall_editor_9
         if (lang == 1) dlg.Title = "Открыть";
         if (lang == 2) dlg.Title = "Open";
         dlg.FilterIndex = 1;
-        dlg.ShowDialog();
+        // A cancelled dialog leaves the settings and this copy of the program as they were.
+        if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
         nv2_file = dlg.FileName;
 
         // The six lines are written in the order LoadSettings reads them: language, measurement
@@ -37,8 +38,6 @@ public partial class overall_editor_9
         PABCSystem.PABCSystem.writeln(nastroyki, league2);
 
         // The "nv2_file=" prefix is 9 characters, and LoadSettings cuts exactly 9 characters off.
-        // If the dialog is cancelled, FileName is empty, the line becomes "nv2_file=", and the
-        // next start sets x_open to 1.
         PABCSystem.PABCSystem.writeln(nastroyki, "nv2_file=", nv2_file);
         PABCSystem.PABCSystem.writeln(nastroyki, nast_str_for);
         PABCSystem.PABCSystem.Close(nastroyki);
@@ -52,7 +51,7 @@ public partial class overall_editor_9
 
     /// <summary>
     /// Asks where to save the roster and hands the chosen path to myclick1. A cancelled dialog
-    /// leaves nv2_file empty.
+    /// saves nothing and leaves nv2_file as it was.
     /// </summary>
     public static void save_nv2(MenuItem item)
     {
@@ -65,7 +64,7 @@ public partial class overall_editor_9
         if (lang == 1) dlg.Title = "Сохранить как";
         if (lang == 2) dlg.Title = "Save file as";
         dlg.FilterIndex = 1;
-        dlg.ShowDialog();
+        if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
         nv2_file = dlg.FileName;
         x_open = 2;
         myclick1();
@@ -131,7 +130,7 @@ public partial class overall_editor_9
 
     public static void openfile()
     {
-        openfile();
+        open_nv2(null);
     }
 
     /// <summary>
