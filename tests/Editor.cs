@@ -45,10 +45,10 @@ namespace tests
             "nv2_file=" + file, "nastroyki=" + settings,
         };
 
-        /// <summary>A player record born on 1 January 25 years ago: 68 lines for a skater, 65 for a goalkeeper.</summary>
-        public static string[] Player(int position, string heig = "HEIG=72", string weig = "WEIG=198")
+        /// <summary>A player record, born on 1 January 25 years ago unless told: 68 lines for a skater, 65 for a goalkeeper.</summary>
+        public static string[] Player(int position, string heig = "HEIG=72", string weig = "WEIG=198", DateTime? born = null)
         {
-            int birth = (new DateTime(DateTime.Today.Year - 25, 1, 1) - new DateTime(1900, 1, 1)).Days + 2;
+            int birth = ((born ?? new DateTime(DateTime.Today.Year - 25, 1, 1)) - new DateTime(1900, 1, 1)).Days + 2;
             var lines = new List<string> { "[Data]", "BirthDate=" + birth };
             lines.AddRange(Enumerable.Repeat("KEY=0", 16));
             lines.Add("JerseyNumber=17");

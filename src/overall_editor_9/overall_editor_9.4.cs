@@ -484,15 +484,16 @@ namespace overall_editor_9
 			b4 = PABCSystem.PABCSystem.StrToInt(godik_text);
 			if (auto == 1)
 			{
-				// The year is approximated as 1900 plus whole 365-day blocks. For example, b4 =
-				// 30000 gives 1900 + 82 = 1982.
-				b = 1900 + b4 / 365;
+				// The year is 1900 plus the whole 365.25-day years, leap days included, in b4 - 1
+				// days. For example, b4 = 30000 gives 1900 + 82 = 1982.
+				b = 1900 + (b4 - 1) * 4 / 1461;
 			}
 			// Whole years are subtracted from the zero-based day count. A year divisible by 4
 			// takes 366 days, counted down from yearCount to 1. The do/while runs at least once,
-			// so b4 < 365 still takes off one year. Whatever is left is meant to be the day within
-			// the birth year.
-			yearCount = b4 / 365;
+			// so b4 < 365 still takes off one year. What is left is the day within the birth year,
+			// one less in a leap year, whose own leap day is taken off too: from March on that
+			// fits the 28-day February below, and January and February get the day back.
+			yearCount = (b4 - 1) * 4 / 1461;
 			month = 0;
 			day = b4 - 1;
 			do
@@ -508,18 +509,27 @@ namespace overall_editor_9
 				yearCount--;
 			}
 			while(!(yearCount <= 0));
-			// This reassignment is not used after this point.
-			yearCount = b4 / 365;
-			// The month is estimated as day / 30 + 1, and then the lengths of the earlier months
-			// are taken off, using a 28-day February. For example, day = 100 gives month 4, and
-			// 100 − 31 − 28 − 31 = 10.
-			if (day <= 31)
+			// yearCount is the birth year's count again; divisible by 4 is a leap year, as above.
+			yearCount = (b4 - 1) * 4 / 1461;
+			int leapDay = 0;
+			if (yearCount % 4 == 0)
+			{
+				leapDay = 1;
+			}
+			// The month is found from the day, and then the lengths of the earlier months are
+			// taken off, using a 28-day February. From March on the months repeat 31, 30, 31, 30,
+			// 31 every 153 days. For example, day = 100 gives month 4, and 100 − 31 − 28 − 31 = 10.
+			if (day + leapDay <= 31)
 			{
 				month = 1;
 			}
+			else if (day <= 59)
+			{
+				month = 2;
+			}
 			else
 			{
-				month = day / 30 + 1;
+				month = (5 * (day - 60) + 2) / 153 + 3;
 			}
 			if (month > 1)
 			{
@@ -569,12 +579,17 @@ namespace overall_editor_9
 			{
 				day = day - 31;
 			}
-			// vozrast uses real_god and data_now, which are set outside this method. The
-			// comparison uses month * 100 + day as a sortable key, so 3 May becomes 503.
-			vozrast = real_god - b;
-			if (month * 100 + day >= data_now.Month * 100 + data_now.Day)
+			if (month <= 2)
 			{
-				vozrast = vozrast + 1;
+				day = day + leapDay;
+			}
+			// vozrast uses real_god and data_now, which are set outside this method. The
+			// comparison uses month * 100 + day as a sortable key, so 3 May becomes 503. A
+			// birthday still ahead this year takes a year off.
+			vozrast = real_god - b;
+			if (month * 100 + day > data_now.Month * 100 + data_now.Day)
+			{
+				vozrast = vozrast - 1;
 			}
 			if (auto == 1)
 			{
