@@ -15,6 +15,7 @@ namespace tests
         [InlineData("nhl", 41, 40, 80, 89)]   // 40 points in 41 of 82 games
         [InlineData("chl", 38, 20, 10, 72)]   // 76 games, then a quarter
         [InlineData("fin", 30, 30, 60, 83)]   // 60 games, and a malus of 1
+        [InlineData("nhl", 82, 0, 0, 68)]     // no points: the table's lowest base
         public void Production_is_projected_to_the_league_season(string league, int games, int points, double projected, int baseRating)
         {
             Start(Ini(league: league), Player(2));
