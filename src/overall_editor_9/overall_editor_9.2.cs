@@ -85,7 +85,7 @@ namespace overall_editor_9
             if (procentbroskovfield.Value == 62) o_goal = o_goal - 39;
             if (procentbroskovfield.Value == 61) o_goal = o_goal - 40;
             if (procentbroskovfield.Value == 60) o_goal = o_goal - 42;
-            if (procentbroskovfield.Value == 59) o_goal = o_goal - 41;
+            if (procentbroskovfield.Value == 59) o_goal = o_goal - 42;
             if (procentbroskovfield.Value == 58) o_goal = o_goal - 43;
             if (procentbroskovfield.Value == 57) o_goal = o_goal - 45;
             if (procentbroskovfield.Value == 56) o_goal = o_goal - 46;
@@ -401,7 +401,7 @@ namespace overall_editor_9
             // Toughness from weight runs the other way from agility: heavier players score higher,
             // from 70 below 81 up to 99 at the top. This value is used only by brka on the next
             // step.
-            if (Pabc.Trunc(ves) > 115) toug = 99;
+            if (Pabc.Trunc(ves) > 114) toug = 99;
             if (Pabc.Trunc(ves) == 114) toug = 99;
             if (Pabc.Trunc(ves) == 113) toug = 98;
             if (Pabc.Trunc(ves) == 112) toug = 98;
