@@ -47,6 +47,8 @@ namespace tests
             Assert.Equal(84, Rating(record, "INTE"));
             Assert.Equal(84, Rating(record, "PASS"));
             Assert.Equal(87, Rating(record, "TOUG"));
+            // 6 ft 0 in is the height value 84, which the low glove averages with the base.
+            Assert.Equal(84, Rating(record, "GSL_"));
             Assert.Equal(new[] { "STYL=2", "POSI=2", "FLOP=0", "CONS=2", "PADL=0" }, record.Skip(57).Take(5));
             Assert.Equal("FIGH=0", record[64]);
             var log = Read("log.txt");
