@@ -95,7 +95,7 @@ namespace tests
         public static System.Diagnostics.Process Answer(string title, string name)
         {
             string keys = name == null ? "xdotool key Escape" : $"xdotool type --delay 20 '{name}' && xdotool key Return";
-            return System.Diagnostics.Process.Start("bash", $"-c \"xdotool search --sync --name '^{title}$' && sleep 1 && {keys}\"");
+            return System.Diagnostics.Process.Start("bash", $"-c \"w=$(xdotool search --sync --onlyvisible --name '^{title}$' | head -1) && sleep 1 && xdotool windowfocus $w && sleep 0.5 && {keys}\"");
         }
 
         /// <summary>The value of a KEY=value line of a written player file.</summary>

@@ -68,6 +68,7 @@ namespace tests
                 save_nv2(null);
                 answer.WaitForExit();
             }
+            System.Windows.Forms.Application.DoEvents();   // the closed dialog leaves the screen
             Assert.Equal(new[] { "attributes.nv2", "badge.ico", "nastroyki.ini" }, Directory.GetFiles(Folder).Select(System.IO.Path.GetFileName).OrderBy(n => n));
             Assert.Equal("attributes.nv2", nv2_file);
             string chosen = Editor.Path("saved.nv2");
