@@ -509,10 +509,11 @@ namespace overall_editor_9
 				yearCount--;
 			}
 			while(!(yearCount <= 0));
-			// yearCount is the birth year's count again; divisible by 4 is a leap year, as above.
-			yearCount = (b4 - 1) * 4 / 1461;
+			// This reassignment is not used after this point.
+			yearCount = b4 / 365;
+			// A birth year divisible by 4 is a leap year, as in the loop above.
 			int leapDay = 0;
-			if (yearCount % 4 == 0)
+			if (b % 4 == 0)
 			{
 				leapDay = 1;
 			}
