@@ -24,12 +24,6 @@ namespace overall_editor_9
 			presstr, rebcstr, ristr, rostr, rpstr, ssastr, sshstr, sslstr, sspstr, sstr, stringb, stringrost,
 			stringves, stringvozrast, system2, tougstr, w_str, wsastr, wspstr;
 		public static string[] MenuCaptionsEn, MenuCaptionsRu;
-		public static object[] RussianLabels, aae, aah, aak, aan, aaq, aat, aaw, aaz, abc, abf, abi, abl,
-			abo, abr, abu, abx, aca, acd, acp, acv, acy, adb, adf, adi, adl, ado, adr, adu, adx, aea, aes, aev,
-			ew, ez, fn, fq, fu, fx, ga, gd, gg, gj, gm, gp, gs, gv, gy, hb, he, hh, hk, hn, hq, ht, hw, hz, ic,
-			ig, ij, im, iq, iu, ix, ja, jd, jg, jj, jm, jp, js, jv, jy, kb, kh, mo, oi, om, oq, pg, ps, pv, py,
-			qb, qe, qh, qk, qn, qq, qt, qw, qz, rd, rg, rk, rn, rr, sg, sn, sq, sv, sz, td, tg, tj, tm, tp, ts,
-			tv, un, uq, uz, xe, yx, za, zd, zs;
 		public static Text f1 = new Text(), f2 = new Text(), nastroyki = new Text(), view = new Text();
 		public static System.DateTime data_now;
 		public static bool initialized;

@@ -1,7 +1,6 @@
 namespace overall_editor_9
 {
 	using PABCSystem = global::PABCSystem.PABCSystem;
-	using Text = global::PABCSystem.Text;
 
 	public partial class overall_editor_9
 	{
@@ -258,103 +257,99 @@ namespace overall_editor_9
 			// The combined codes select several flags at once. log*100+auto*10+lang picks the
 			// author line by language. For log on with auto 1, my_system picks metric (0: cm and
 			// kg) or imperial (1: feet and pounds) for the heading line.
-			if (log == 1) PABCSystem.writeln(f1, "Overal Editor. Version 9."); if (log * 100 + auto * 10 + lang == 112) PABCSystem.writeln(f1, "BY KORVENTO "); if (log * 100 + auto * 10 + lang == 111) PABCSystem.writeln(f1, "BY КОРВЕНТО "); if (log == 1) PABCSystem.writeln(f1, ' '); if (log * 100 + auto * 10 + my_system == 110) { Text text = f1; object[] obj = ew = new object[8]; obj[0] = name_final; obj[1] = " ("; obj[2] = b; obj[3] = ") - "; obj[4] = rost; obj[5] = " sm; "; obj[6] = PABCSystem.Trunc(ves); obj[7] = " kg"; PABCSystem.writeln(text, ew); }
+			if (log == 1) PABCSystem.writeln(f1, "Overal Editor. Version 9."); if (log * 100 + auto * 10 + lang == 112) PABCSystem.writeln(f1, "BY KORVENTO "); if (log * 100 + auto * 10 + lang == 111) PABCSystem.writeln(f1, "BY КОРВЕНТО "); if (log == 1) PABCSystem.writeln(f1, ' '); if (log * 100 + auto * 10 + my_system == 110) PABCSystem.writeln(f1, name_final, " (", b, ") - ", rost, " sm; ", PABCSystem.Trunc(ves), " kg");
 			// log*10+st of 11 or more means log is on and the player is a skater. The goalie block
 			// below uses exactly 10.
-			if (log * 100 + auto * 10 + my_system == 111) { Text text2 = f1; object[] obj2 = ez = new object[8]; obj2[0] = name_final; obj2[1] = " ("; obj2[2] = b; obj2[3] = ") - "; obj2[4] = rostr; obj2[5] = " ft; "; obj2[6] = w_str; obj2[7] = " lbs"; PABCSystem.writeln(text2, ez); } if (log * 10 + lang == 11) PABCSystem.writeln(f1, amplya1); if (log * 10 + lang == 12) PABCSystem.writeln(f1, amplya1_eng); if (log == 1) PABCSystem.writeln(f1, ' '); if (log * 10 + st >= 11) { Text text3 = f1;
-			object[] obj3 = fn = new object[2]; obj3[0] = "Overal: ";
-			obj3[1] = PABCSystem.Trunc(o); PABCSystem.writeln(text3, fn); }
-			if (log * 10 + st >= 11) { Text text4 = f1; object[] obj4 = fq = new object[2]; obj4[0] = "Speed: "; obj4[1] = s; PABCSystem.writeln(text4, fq); }
-			if (log * 10 + st >= 11) { Text text5 = f1; object[] obj5 = fu = new object[2]; obj5[0] = "Acceleration: "; obj5[1] = ac; PABCSystem.writeln(text5, fu); } if (log * 10 + st >= 11) { Text text6 = f1; object[] obj6 = fx = new object[2]; obj6[0] = "Agility: "; obj6[1] = ag; PABCSystem.writeln(text6, fx); } if (log * 10 + st >= 11) { Text text7 = f1; object[] obj7 = ga = new object[2];
-			obj7[0] = "Deking Ability: "; obj7[1] = dek; PABCSystem.writeln(text7, ga); } if (log * 10 + st >= 11) { Text text8 = f1; object[] obj8 = gd = new object[2]; obj8[0] = "Balance: "; obj8[1] = bal; PABCSystem.writeln(text8, gd); }
-			if (log * 10 + st >= 11) { Text text9 = f1; object[] obj9 = gg = new object[2]; obj9[0] = "Puck Control: "; obj9[1] = con; PABCSystem.writeln(text9, gg); } if (log * 10 + st >= 11) { Text text10 = f1; object[] obj10 = gj = new object[2]; obj10[0] = "Endurance: "; obj10[1] = en; PABCSystem.writeln(text10, gj); } if (log * 10 + st >= 11) { Text text11 = f1; object[] obj11 = gm = new object[2];
-			obj11[0] = "Faceoffs: "; obj11[1] = face; PABCSystem.writeln(text11, gm); } if (log * 10 + st >= 11) { Text text12 = f1; object[] obj12 = gp = new object[2]; obj12[0] = "Passing: "; obj12[1] = pass; PABCSystem.writeln(text12, gp); } if (log * 10 + st >= 11) { Text text13 = f1;
-			object[] obj13 = gs = new object[2]; obj13[0] = "Slap Shot Power: "; obj13[1] = ssp; PABCSystem.writeln(text13, gs); } if (log * 10 + st >= 11) { Text text14 = f1; object[] obj14 = gv = new object[2]; obj14[0] = "Slap Shot Accur: "; obj14[1] = ssa; PABCSystem.writeln(text14, gv); }
-			if (log * 10 + st >= 11) { Text text15 = f1; object[] obj15 = gy = new object[2]; obj15[0] = "Wrist Shot Power: "; obj15[1] = wsp; PABCSystem.writeln(text15, gy); } if (log * 10 + st >= 11) { Text text16 = f1; object[] obj16 = hb = new object[2]; obj16[0] = "Wrist Shot Accur: "; obj16[1] = wsa; PABCSystem.writeln(text16, hb); }
-			if (log * 10 + st >= 11) { Text text17 = f1; object[] obj17 = he = new object[2]; obj17[0] = "Hero Rating: "; obj17[1] = hero; PABCSystem.writeln(text17, he); } if (log * 10 + st >= 11) { Text text18 = f1; object[] obj18 = hh = new object[2]; obj18[0] = "Agressiveness: "; obj18[1] = ageres;
-			PABCSystem.writeln(text18, hh); } if (log * 10 + st >= 11) { Text text19 = f1; object[] obj19 = hk = new object[2]; obj19[0] = "Checking: "; obj19[1] = check; PABCSystem.writeln(text19, hk); } if (log * 10 + st >= 11) { Text text20 = f1; object[] obj20 = hn = new object[2]; obj20[0] = "Toughness: ";
-			obj20[1] = toug; PABCSystem.writeln(text20, hn); }
-			if (log * 10 + st >= 11) { Text text21 = f1; object[] obj21 = hq = new object[2]; obj21[0] = "Resist Penalties: "; obj21[1] = rp; PABCSystem.writeln(text21, hq); } if (log * 10 + st >= 11) { Text text22 = f1; object[] obj22 = ht = new object[2]; obj22[0] = "Resist Injuries: ";
-			obj22[1] = ri; PABCSystem.writeln(text22, ht); } if (log * 10 + st >= 11) { Text text23 = f1; object[] obj23 = hw = new object[2]; obj23[0] = "Potential: "; obj23[1] = pot; PABCSystem.writeln(text23, hw); } if (log * 10 + st >= 11) { Text text24 = f1;
+			if (log * 100 + auto * 10 + my_system == 111) PABCSystem.writeln(f1, name_final, " (", b, ") - ", rostr, " ft; ", w_str, " lbs"); if (log * 10 + lang == 11) PABCSystem.writeln(f1, amplya1); if (log * 10 + lang == 12) PABCSystem.writeln(f1, amplya1_eng); if (log == 1) PABCSystem.writeln(f1, ' '); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Overal: ", PABCSystem.Trunc(o));
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Speed: ", s);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Acceleration: ", ac); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Agility: ", ag); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Deking Ability: ", dek);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Balance: ", bal);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Puck Control: ", con); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Endurance: ", en); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Faceoffs: ", face);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Passing: ", pass); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Slap Shot Power: ", ssp);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Slap Shot Accur: ", ssa);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Wrist Shot Power: ", wsp); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Wrist Shot Accur: ", wsa);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Hero Rating: ", hero); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Agressiveness: ", ageres);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Checking: ", check); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Toughness: ", toug);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Resist Penalties: ", rp); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Resist Injuries: ", ri);
+			if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Potential: ", pot); if (log * 10 + st >= 11) PABCSystem.writeln(f1, "Prestige: ", pres);
 			// The goalie lines print values such as over, brka, hol and inte, which this method
 			// does not compute.
-			object[] obj24 = hz = new object[2]; obj24[0] = "Prestige: "; obj24[1] = pres; PABCSystem.writeln(text24, hz); } if (log * 10 + st == 10) { Text text25 = f1; object[] obj25 = ic = new object[2]; obj25[0] = "Overal: ";
-			obj25[1] = PABCSystem.Trunc(over); PABCSystem.writeln(text25, ic); } if (log * 10 + st == 10) { Text text26 = f1; object[] obj26 = ig = new object[2]; obj26[0] = "Speed: "; obj26[1] = s; PABCSystem.writeln(text26, ig); } if (log * 10 + st == 10) { Text text27 = f1; object[] obj27 = ij = new object[2];
-			obj27[0] = "Recover: "; obj27[1] = en; PABCSystem.writeln(text27, ij); } if (log * 10 + st == 10) { Text text28 = f1; object[] obj28 = im = new object[2]; obj28[0] = "Agility: "; obj28[1] = ag; PABCSystem.writeln(text28, im); }
-			if (log * 10 + st == 10) { Text text29 = f1; object[] obj29 = iq = new object[2]; obj29[0] = "Breakaways: "; obj29[1] = brka; PABCSystem.writeln(text29, iq); } if (log * 10 + st == 10) { Text text30 = f1; object[] obj30 = iu = new object[2]; obj30[0] = "Five Hole: ";
-			obj30[1] = hol; PABCSystem.writeln(text30, iu); } if (log * 10 + st == 10) { Text text31 = f1; object[] obj31 = ix = new object[2]; obj31[0] = "Rebound Control: "; obj31[1] = rebc; PABCSystem.writeln(text31, ix); } if (log * 10 + st == 10) { Text text32 = f1;
-			object[] obj32 = ja = new object[2]; obj32[0] = "Endurance: "; obj32[1] = en; PABCSystem.writeln(text32, ja); } if (log * 10 + st == 10) { Text text33 = f1; object[] obj33 = jd = new object[2]; obj33[0] = "Passing: "; obj33[1] = pass; PABCSystem.writeln(text33, jd); }
-			if (log * 10 + st == 10) { Text text34 = f1; object[] obj34 = jg = new object[2]; obj34[0] = "Glove High: "; obj34[1] = gsh; PABCSystem.writeln(text34, jg); } if (log * 10 + st == 10) { Text text35 = f1; object[] obj35 = jj = new object[2]; obj35[0] = "Glove Low: "; obj35[1] = gsl; PABCSystem.writeln(text35, jj); }
-			if (log * 10 + st == 10) { Text text36 = f1; object[] obj36 = jm = new object[2]; obj36[0] = "Stick High: "; obj36[1] = ssh; PABCSystem.writeln(text36, jm); } if (log * 10 + st == 10) { Text text37 = f1; object[] obj37 = jp = new object[2]; obj37[0] = "Stick Low: "; obj37[1] = ssl;
-			PABCSystem.writeln(text37, jp); } if (log * 10 + st == 10) { Text text38 = f1; object[] obj38 = js = new object[2]; obj38[0] = "Poke Check: "; obj38[1] = poke; PABCSystem.writeln(text38, js); } if (log * 10 + st == 10) { Text text39 = f1;
-			object[] obj39 = jv = new object[2]; obj39[0] = "Toughness: "; obj39[1] = toug; PABCSystem.writeln(text39, jv); } if (log * 10 + st == 10) { Text text40 = f1; object[] obj40 = jy = new object[2]; obj40[0] = "Intensity: "; obj40[1] = inte; PABCSystem.writeln(text40, jy); }
-			if (log * 10 + st == 10) { Text text41 = f1; object[] obj41 = kb = new object[2]; obj41[0] = "Potential: "; obj41[1] = pot; PABCSystem.writeln(text41, kb); }
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Overal: ", PABCSystem.Trunc(over));
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Speed: ", s); if (log * 10 + st == 10) PABCSystem.writeln(f1, "Recover: ", en);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Agility: ", ag);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Breakaways: ", brka); if (log * 10 + st == 10) PABCSystem.writeln(f1, "Five Hole: ", hol);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Rebound Control: ", rebc); if (log * 10 + st == 10) PABCSystem.writeln(f1, "Endurance: ", en);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Passing: ", pass);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Glove High: ", gsh); if (log * 10 + st == 10) PABCSystem.writeln(f1, "Glove Low: ", gsl);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Stick High: ", ssh); if (log * 10 + st == 10) PABCSystem.writeln(f1, "Stick Low: ", ssl);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Poke Check: ", poke); if (log * 10 + st == 10) PABCSystem.writeln(f1, "Toughness: ", toug);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Intensity: ", inte);
+			if (log * 10 + st == 10) PABCSystem.writeln(f1, "Potential: ", pot);
 			// attributes.nv2 is always rewritten. The line order forms the game's record layout: a
 			// [Data] block, a second [Data] holding the position, then [Attr]. With auto at 0,
 			// BirthDate and JerseyNumber come from the form, and otherwise the stored a2 and a19
 			// lines are written.
-			if (log == 1) PABCSystem.Close(f1); PABCSystem.Assign(f2, "attributes.nv2"); PABCSystem.Rewrite(f2); PABCSystem.writeln(f2, "[Data]"); if (auto == 0) { Text text42 = f2; object[] obj42 = kh = new object[2]; obj42[0] = "BirthDate="; obj42[1] = godik; PABCSystem.writeln(text42, kh); } if (auto == 1) PABCSystem.writeln(f2, a2);
+			if (log == 1) PABCSystem.Close(f1); PABCSystem.Assign(f2, "attributes.nv2"); PABCSystem.Rewrite(f2); PABCSystem.writeln(f2, "[Data]"); if (auto == 0) PABCSystem.writeln(f2, "BirthDate=", godik); if (auto == 1) PABCSystem.writeln(f2, a2);
 			PABCSystem.writeln(f2, a3); PABCSystem.writeln(f2, a4); PABCSystem.writeln(f2, a5); PABCSystem.writeln(f2, a6); PABCSystem.writeln(f2, a7); PABCSystem.writeln(f2, a8); PABCSystem.writeln(f2, a9); PABCSystem.writeln(f2, a10); PABCSystem.writeln(f2, a11); PABCSystem.writeln(f2, a12); PABCSystem.writeln(f2, a13); PABCSystem.writeln(f2, a14); PABCSystem.writeln(f2, a15); PABCSystem.writeln(f2, a16); PABCSystem.writeln(f2, a17); PABCSystem.writeln(f2, a18);
-			if (auto == 1) PABCSystem.writeln(f2, a19); if (auto == 0) { Text text43 = f2; object[] obj43 = mo = new object[2]; obj43[0] = "JerseyNumber="; obj43[1] = number; PABCSystem.writeln(text43, mo); } PABCSystem.writeln(f2, a20); PABCSystem.writeln(f2, a21);
+			if (auto == 1) PABCSystem.writeln(f2, a19); if (auto == 0) PABCSystem.writeln(f2, "JerseyNumber=", number); PABCSystem.writeln(f2, a20); PABCSystem.writeln(f2, a21);
 			PABCSystem.writeln(f2, a22); PABCSystem.writeln(f2, PositionState); PABCSystem.writeln(f2, a24); PABCSystem.writeln(f2, a25); PABCSystem.writeln(f2, a26); PABCSystem.writeln(f2, a27); PABCSystem.writeln(f2, a28); PABCSystem.writeln(f2, a29); PABCSystem.writeln(f2, a30); PABCSystem.writeln(f2, a31); PABCSystem.writeln(f2, a32); PABCSystem.writeln(f2, a33);
-			Text text44 = f2; object[] obj44 = oi = new object[2]; obj44[0] = "FirstName="; obj44[1] = name; PABCSystem.writeln(text44, oi);
-			Text text45 = f2; object[] obj45 = om = new object[2]; obj45[0] = "LastName="; obj45[1] = family; PABCSystem.writeln(text45, om); Text text46 = f2;
+			PABCSystem.writeln(f2, "FirstName=", name);
+			PABCSystem.writeln(f2, "LastName=", family); PABCSystem.writeln(f2, "BirthPlace=", gorod);
 			// When entered by hand, WEIG is written from the truncated pound value and not from
 			// a41.
-			object[] obj46 = oq = new object[2]; obj46[0] = "BirthPlace="; obj46[1] = gorod; PABCSystem.writeln(text46, oq); PABCSystem.writeln(f2, "[Data]"); PABCSystem.writeln(f2, PositionState); PABCSystem.writeln(f2, "[Attr]"); PABCSystem.writeln(f2, a40); if (auto == 0) { Text text47 = f2; object[] obj47 = pg = new object[2]; obj47[0] = "WEIG="; obj47[1] = PABCSystem.Trunc(weight); PABCSystem.writeln(text47, pg); }
+			PABCSystem.writeln(f2, "[Data]"); PABCSystem.writeln(f2, PositionState); PABCSystem.writeln(f2, "[Attr]"); PABCSystem.writeln(f2, a40); if (auto == 0) PABCSystem.writeln(f2, "WEIG=", PABCSystem.Trunc(weight));
 			// OVER is always written as 0.
-			if (auto == 1) PABCSystem.writeln(f2, a41); PABCSystem.writeln(f2, a42); PABCSystem.writeln(f2, "OVER=0"); Text text48 = f2; object[] obj48 = ps = new object[2]; obj48[0] = "SPEE="; obj48[1] = s; PABCSystem.writeln(text48, ps); Text text49 = f2;
-			object[] obj49 = pv = new object[2]; obj49[0] = "AGIL="; obj49[1] = ag; PABCSystem.writeln(text49, pv); Text text50 = f2; object[] obj50 = py = new object[2]; obj50[0] = "ENDU="; obj50[1] = en; PABCSystem.writeln(text50, py);
+			if (auto == 1) PABCSystem.writeln(f2, a41); PABCSystem.writeln(f2, a42); PABCSystem.writeln(f2, "OVER=0"); PABCSystem.writeln(f2, "SPEE=", s); PABCSystem.writeln(f2, "AGIL=", ag);
+			PABCSystem.writeln(f2, "ENDU=", en);
 			// Skaters get HERO and goalies get INTE. Each line after this is written only for its
 			// own position group.
-			if (st >= 1) { Text text51 = f2; object[] obj51 = qb = new object[2]; obj51[0] = "HERO="; obj51[1] = hero; PABCSystem.writeln(text51, qb); } else { Text text52 = f2; object[] obj52 = qe = new object[2]; obj52[0] = "INTE="; obj52[1] = inte; PABCSystem.writeln(text52, qe); }
-			Text text53 = f2; object[] obj53 = qh = new object[2]; obj53[0] = "PASS="; obj53[1] = pass; PABCSystem.writeln(text53, qh); Text text54 = f2; object[] obj54 = qk = new object[2]; obj54[0] = "POTE="; obj54[1] = pot; PABCSystem.writeln(text54, qk);
-			if (st >= 1) { Text text55 = f2; object[] obj55 = qn = new object[2]; obj55[0] = "AGGR="; obj55[1] = ageres; PABCSystem.writeln(text55, qn); } if (st >= 1) { Text text56 = f2; object[] obj56 = qq = new object[2]; obj56[0] = "ACCE="; obj56[1] = ac; PABCSystem.writeln(text56, qq); }
-			if (st >= 1) { Text text57 = f2; object[] obj57 = qt = new object[2]; obj57[0] = "BALA="; obj57[1] = bal; PABCSystem.writeln(text57, qt); } if (st >= 1) { Text text58 = f2; object[] obj58 = qw = new object[2]; obj58[0] = "SPOW="; obj58[1] = ssp; PABCSystem.writeln(text58, qw); }
-			if (st >= 1) { Text text59 = f2; object[] obj59 = qz = new object[2]; obj59[0] = "SACC="; obj59[1] = ssa; PABCSystem.writeln(text59, qz); } if (st >= 1) { Text text60 = f2; object[] obj60 = rd = new object[2]; obj60[0] = "DEKG="; obj60[1] = dek; PABCSystem.writeln(text60, rd); }
-			if (st >= 1) { Text text61 = f2; object[] obj61 = rg = new object[2]; obj61[0] = "PUCK="; obj61[1] = con; PABCSystem.writeln(text61, rg); } if (st >= 1) { Text text62 = f2; object[] obj62 = rk = new object[2]; obj62[0] = "FACE="; obj62[1] = face;
-			PABCSystem.writeln(text62, rk); } if (st >= 1) { Text text63 = f2; object[] obj63 = rn = new object[2]; obj63[0] = "CHKG="; obj63[1] = check; PABCSystem.writeln(text63, rn); } if (st >= 1) { Text text64 = f2; object[] obj64 = rr = new object[2];
-			obj64[0] = "TOUG="; obj64[1] = toug; PABCSystem.writeln(text64, rr); } if (st >= 1) { Text text65 = f2; object[] obj65 = RussianLabels = new object[2]; obj65[0] = "INJU="; obj65[1] = ri; PABCSystem.writeln(text65, RussianLabels); } if (st >= 1) PABCSystem.writeln(f2, a61);
-			if (st >= 1) PABCSystem.writeln(f2, a62); if (st >= 1) PABCSystem.writeln(f2, a63); if (st >= 1) { Text text66 = f2; object[] obj66 = sg = new object[2]; obj66[0] = "PENA="; obj66[1] = rp; PABCSystem.writeln(text66, sg); }
-			if (st >= 1) PABCSystem.writeln(f2, a65); if (st >= 1) { Text text67 = f2; object[] obj67 = sn = new object[2]; obj67[0] = "PRES="; obj67[1] = pres; PABCSystem.writeln(text67, sn); } if (st >= 1) { Text text68 = f2; object[] obj68 = sq = new object[2]; obj68[0] = "WPOW=";
-			obj68[1] = wsp; PABCSystem.writeln(text68, sq); } if (st >= 1) { Text text69 = f2; object[] obj69 = sv = new object[2]; obj69[0] = "WACC="; obj69[1] = wsa; PABCSystem.writeln(text69, sv); } if (st == 0) { Text text70 = f2; object[] obj70 = sz = new object[2];
-			obj70[0] = "SREC="; obj70[1] = en; PABCSystem.writeln(text70, sz); } if (st == 0) { Text text71 = f2; object[] obj71 = td = new object[2]; obj71[0] = "5HOL="; obj71[1] = hol; PABCSystem.writeln(text71, td); } if (st == 0) { Text text72 = f2;
-			object[] obj72 = tg = new object[2]; obj72[0] = "GSH_="; obj72[1] = gsh; PABCSystem.writeln(text72, tg); } if (st == 0) { Text text73 = f2; object[] obj73 = tj = new object[2]; obj73[0] = "GSL_="; obj73[1] = gsl; PABCSystem.writeln(text73, tj); } if (st == 0) { Text text74 = f2;
-			object[] obj74 = tm = new object[2]; obj74[0] = "SSH_="; obj74[1] = ssh; PABCSystem.writeln(text74, tm); } if (st == 0) { Text text75 = f2; object[] obj75 = tp = new object[2]; obj75[0] = "SSL_="; obj75[1] = ssl; PABCSystem.writeln(text75, tp); }
-			if (st == 0) { Text text76 = f2; object[] obj76 = ts = new object[2]; obj76[0] = "REBC="; obj76[1] = rebc; PABCSystem.writeln(text76, ts); } if (st == 0) { Text text77 = f2; object[] obj77 = tv = new object[2]; obj77[0] = "POKE="; obj77[1] = poke;
+			if (st >= 1) PABCSystem.writeln(f2, "HERO=", hero); else PABCSystem.writeln(f2, "INTE=", inte);
+			PABCSystem.writeln(f2, "PASS=", pass); PABCSystem.writeln(f2, "POTE=", pot);
+			if (st >= 1) PABCSystem.writeln(f2, "AGGR=", ageres); if (st >= 1) PABCSystem.writeln(f2, "ACCE=", ac);
+			if (st >= 1) PABCSystem.writeln(f2, "BALA=", bal); if (st >= 1) PABCSystem.writeln(f2, "SPOW=", ssp);
+			if (st >= 1) PABCSystem.writeln(f2, "SACC=", ssa); if (st >= 1) PABCSystem.writeln(f2, "DEKG=", dek);
+			if (st >= 1) PABCSystem.writeln(f2, "PUCK=", con); if (st >= 1) PABCSystem.writeln(f2, "FACE=", face);
+			if (st >= 1) PABCSystem.writeln(f2, "CHKG=", check); if (st >= 1) PABCSystem.writeln(f2, "TOUG=", toug);
+			if (st >= 1) PABCSystem.writeln(f2, "INJU=", ri); if (st >= 1) PABCSystem.writeln(f2, a61);
+			if (st >= 1) PABCSystem.writeln(f2, a62); if (st >= 1) PABCSystem.writeln(f2, a63); if (st >= 1) PABCSystem.writeln(f2, "PENA=", rp);
+			if (st >= 1) PABCSystem.writeln(f2, a65); if (st >= 1) PABCSystem.writeln(f2, "PRES=", pres); if (st >= 1) PABCSystem.writeln(f2, "WPOW=", wsp);
+			if (st >= 1) PABCSystem.writeln(f2, "WACC=", wsa); if (st == 0) PABCSystem.writeln(f2, "SREC=", en);
+			if (st == 0) PABCSystem.writeln(f2, "5HOL=", hol); if (st == 0) PABCSystem.writeln(f2, "GSH_=", gsh);
+			if (st == 0) PABCSystem.writeln(f2, "GSL_=", gsl); if (st == 0) PABCSystem.writeln(f2, "SSH_=", ssh);
+			if (st == 0) PABCSystem.writeln(f2, "SSL_=", ssl);
+			if (st == 0) PABCSystem.writeln(f2, "REBC=", rebc); if (st == 0) PABCSystem.writeln(f2, "POKE=", poke);
 			// The goalie block ends with the style and flag lines, BRKA, TOUG and a fixed FIGH=0.
-			PABCSystem.writeln(text77, tv); } if (st == 0) PABCSystem.writeln(f2, a58); if (st == 0) PABCSystem.writeln(f2, a59); if (st == 0) PABCSystem.writeln(f2, a60); if (st == 0) PABCSystem.writeln(f2, a61); if (st == 0) PABCSystem.writeln(f2, a62); if (st == 0) { Text text78 = f2; object[] obj78 = un = new object[2]; obj78[0] = "BRKA="; obj78[1] = brka; PABCSystem.writeln(text78, un); }
+			if (st == 0) PABCSystem.writeln(f2, a58); if (st == 0) PABCSystem.writeln(f2, a59); if (st == 0) PABCSystem.writeln(f2, a60); if (st == 0) PABCSystem.writeln(f2, a61); if (st == 0) PABCSystem.writeln(f2, a62); if (st == 0) PABCSystem.writeln(f2, "BRKA=", brka);
 			// When x_open is 2, the same record is written again to nv2_file. The two copies must
 			// be kept in step by hand.
-			if (st == 0) { Text text79 = f2; object[] obj79 = uq = new object[2]; obj79[0] = "TOUG="; obj79[1] = toug; PABCSystem.writeln(text79, uq); } if (st == 0) PABCSystem.writeln(f2, "FIGH=0"); PABCSystem.Close(f2); if (x_open == 2) { PABCSystem.Assign(f2, nv2_file);
-			PABCSystem.Rewrite(f2); PABCSystem.writeln(f2, "[Data]"); if (auto == 0) { Text text80 = f2; object[] obj80 = uz = new object[2]; obj80[0] = "BirthDate="; obj80[1] = godik; PABCSystem.writeln(text80, uz); } if (auto == 1) PABCSystem.writeln(f2, a2); PABCSystem.writeln(f2, a3);
+			if (st == 0) PABCSystem.writeln(f2, "TOUG=", toug); if (st == 0) PABCSystem.writeln(f2, "FIGH=0"); PABCSystem.Close(f2); if (x_open == 2) { PABCSystem.Assign(f2, nv2_file);
+			PABCSystem.Rewrite(f2); PABCSystem.writeln(f2, "[Data]"); if (auto == 0) PABCSystem.writeln(f2, "BirthDate=", godik); if (auto == 1) PABCSystem.writeln(f2, a2); PABCSystem.writeln(f2, a3);
 			PABCSystem.writeln(f2, a4); PABCSystem.writeln(f2, a5); PABCSystem.writeln(f2, a6); PABCSystem.writeln(f2, a7); PABCSystem.writeln(f2, a8); PABCSystem.writeln(f2, a9); PABCSystem.writeln(f2, a10); PABCSystem.writeln(f2, a11); PABCSystem.writeln(f2, a12); PABCSystem.writeln(f2, a13); PABCSystem.writeln(f2, a14); PABCSystem.writeln(f2, a15); PABCSystem.writeln(f2, a16);
-			PABCSystem.writeln(f2, a17); PABCSystem.writeln(f2, a18); if (auto == 1) PABCSystem.writeln(f2, a19); if (auto == 0) { Text text81 = f2; object[] obj81 = xe = new object[2]; obj81[0] = "JerseyNumber="; obj81[1] = number; PABCSystem.writeln(text81, xe); } PABCSystem.writeln(f2, a20);
+			PABCSystem.writeln(f2, a17); PABCSystem.writeln(f2, a18); if (auto == 1) PABCSystem.writeln(f2, a19); if (auto == 0) PABCSystem.writeln(f2, "JerseyNumber=", number); PABCSystem.writeln(f2, a20);
 			PABCSystem.writeln(f2, a21); PABCSystem.writeln(f2, a22); PABCSystem.writeln(f2, PositionState); PABCSystem.writeln(f2, a24); PABCSystem.writeln(f2, a25); PABCSystem.writeln(f2, a26); PABCSystem.writeln(f2, a27); PABCSystem.writeln(f2, a28); PABCSystem.writeln(f2, a29); PABCSystem.writeln(f2, a30); PABCSystem.writeln(f2, a31); PABCSystem.writeln(f2, a32); PABCSystem.writeln(f2, a33);
-			Text text82 = f2; object[] obj82 = yx = new object[2]; obj82[0] = "FirstName="; obj82[1] = name; PABCSystem.writeln(text82, yx);
-			Text text83 = f2; object[] obj83 = za = new object[2]; obj83[0] = "LastName="; obj83[1] = family; PABCSystem.writeln(text83, za);
-			Text text84 = f2; object[] obj84 = zd = new object[2]; obj84[0] = "BirthPlace="; obj84[1] = gorod; PABCSystem.writeln(text84, zd); PABCSystem.writeln(f2, "[Data]"); PABCSystem.writeln(f2, PositionState); PABCSystem.writeln(f2, "[Attr]"); PABCSystem.writeln(f2, a40); if (auto == 0) { Text text85 = f2; object[] obj85 = zs = new object[2]; obj85[0] = "WEIG=";
-			obj85[1] = PABCSystem.Trunc(weight); PABCSystem.writeln(text85, zs); } if (auto == 1) PABCSystem.writeln(f2, a41); PABCSystem.writeln(f2, a42); PABCSystem.writeln(f2, "OVER=0"); Text text86 = f2; object[] obj86 = aae = new object[2];
-			obj86[0] = "SPEE="; obj86[1] = s; PABCSystem.writeln(text86, aae); Text text87 = f2; object[] obj87 = aah = new object[2]; obj87[0] = "AGIL="; obj87[1] = ag; PABCSystem.writeln(text87, aah); Text text88 = f2;
-			object[] obj88 = aak = new object[2]; obj88[0] = "ENDU="; obj88[1] = en; PABCSystem.writeln(text88, aak); if (st >= 1) { Text text89 = f2; object[] obj89 = aan = new object[2]; obj89[0] = "HERO="; obj89[1] = hero;
-			PABCSystem.writeln(text89, aan); } else { Text text90 = f2; object[] obj90 = aaq = new object[2]; obj90[0] = "INTE="; obj90[1] = inte; PABCSystem.writeln(text90, aaq); } Text text91 = f2;
-			object[] obj91 = aat = new object[2]; obj91[0] = "PASS="; obj91[1] = pass; PABCSystem.writeln(text91, aat); Text text92 = f2; object[] obj92 = aaw = new object[2]; obj92[0] = "POTE="; obj92[1] = pot; PABCSystem.writeln(text92, aaw);
-			if (st >= 1) { Text text93 = f2; object[] obj93 = aaz = new object[2]; obj93[0] = "AGGR="; obj93[1] = ageres; PABCSystem.writeln(text93, aaz); } if (st >= 1) { Text text94 = f2; object[] obj94 = abc = new object[2]; obj94[0] = "ACCE="; obj94[1] = ac;
-			PABCSystem.writeln(text94, abc); } if (st >= 1) { Text text95 = f2; object[] obj95 = abf = new object[2]; obj95[0] = "BALA="; obj95[1] = bal; PABCSystem.writeln(text95, abf); } if (st >= 1) { Text text96 = f2;
-			object[] obj96 = abi = new object[2]; obj96[0] = "SPOW="; obj96[1] = ssp; PABCSystem.writeln(text96, abi); } if (st >= 1) { Text text97 = f2; object[] obj97 = abl = new object[2]; obj97[0] = "SACC="; obj97[1] = ssa; PABCSystem.writeln(text97, abl); }
-			if (st >= 1) { Text text98 = f2; object[] obj98 = abo = new object[2]; obj98[0] = "DEKG="; obj98[1] = dek; PABCSystem.writeln(text98, abo); } if (st >= 1) { Text text99 = f2; object[] obj99 = abr = new object[2]; obj99[0] = "PUCK="; obj99[1] = con;
-			PABCSystem.writeln(text99, abr); } if (st >= 1) { Text text100 = f2; object[] obj100 = abu = new object[2]; obj100[0] = "FACE="; obj100[1] = face; PABCSystem.writeln(text100, abu); } if (st >= 1) { Text text101 = f2;
-			object[] obj101 = abx = new object[2]; obj101[0] = "CHKG="; obj101[1] = check; PABCSystem.writeln(text101, abx); } if (st >= 1) { Text text102 = f2; object[] obj102 = aca = new object[2]; obj102[0] = "TOUG="; obj102[1] = toug;
-			PABCSystem.writeln(text102, aca); } if (st >= 1) { Text text103 = f2; object[] obj103 = acd = new object[2]; obj103[0] = "INJU="; obj103[1] = ri; PABCSystem.writeln(text103, acd); } if (st >= 1) PABCSystem.writeln(f2, a61);
-			if (st >= 1) PABCSystem.writeln(f2, a62); if (st >= 1) PABCSystem.writeln(f2, a63); if (st >= 1) { Text text104 = f2; object[] obj104 = acp = new object[2]; obj104[0] = "PENA="; obj104[1] = rp; PABCSystem.writeln(text104, acp); }
-			if (st >= 1) PABCSystem.writeln(f2, a65); if (st >= 1) { Text text105 = f2; object[] obj105 = acv = new object[2]; obj105[0] = "PRES="; obj105[1] = pres; PABCSystem.writeln(text105, acv); } if (st >= 1) { Text text106 = f2; object[] obj106 = acy = new object[2]; obj106[0] = "WPOW=";
-			obj106[1] = wsp; PABCSystem.writeln(text106, acy); } if (st >= 1) { Text text107 = f2; object[] obj107 = adb = new object[2]; obj107[0] = "WACC="; obj107[1] = wsa; PABCSystem.writeln(text107, adb); } if (st == 0) { Text text108 = f2; object[] obj108 = adf = new object[2];
-			obj108[0] = "SREC="; obj108[1] = en; PABCSystem.writeln(text108, adf); } if (st == 0) { Text text109 = f2; object[] obj109 = adi = new object[2]; obj109[0] = "5HOL="; obj109[1] = hol; PABCSystem.writeln(text109, adi); } if (st == 0) { Text text110 = f2;
-			object[] obj110 = adl = new object[2]; obj110[0] = "GSH_="; obj110[1] = gsh; PABCSystem.writeln(text110, adl); } if (st == 0) { Text text111 = f2; object[] obj111 = ado = new object[2]; obj111[0] = "GSL_="; obj111[1] = gsl; PABCSystem.writeln(text111, ado); } if (st == 0) { Text text112 = f2;
-			object[] obj112 = adr = new object[2]; obj112[0] = "SSH_="; obj112[1] = ssh; PABCSystem.writeln(text112, adr); } if (st == 0) { Text text113 = f2; object[] obj113 = adu = new object[2]; obj113[0] = "SSL_="; obj113[1] = ssl; PABCSystem.writeln(text113, adu); }
-			if (st == 0) { Text text114 = f2; object[] obj114 = adx = new object[2]; obj114[0] = "REBC="; obj114[1] = rebc; PABCSystem.writeln(text114, adx); } if (st == 0) { Text text115 = f2; object[] obj115 = aea = new object[2]; obj115[0] = "POKE="; obj115[1] = poke;
-			PABCSystem.writeln(text115, aea); } if (st == 0) PABCSystem.writeln(f2, a58); if (st == 0) PABCSystem.writeln(f2, a59); if (st == 0) PABCSystem.writeln(f2, a60); if (st == 0) PABCSystem.writeln(f2, a61); if (st == 0) PABCSystem.writeln(f2, a62); if (st == 0) { Text text116 = f2; object[] obj116 = aes = new object[2]; obj116[0] = "BRKA="; obj116[1] = brka; PABCSystem.writeln(text116, aes); }
-			if (st == 0) { Text text117 = f2; object[] obj117 = aev = new object[2]; obj117[0] = "TOUG="; obj117[1] = toug; PABCSystem.writeln(text117, aev); } if (st == 0) PABCSystem.writeln(f2, "FIGH=0"); PABCSystem.Close(f2); }
+			PABCSystem.writeln(f2, "FirstName=", name);
+			PABCSystem.writeln(f2, "LastName=", family);
+			PABCSystem.writeln(f2, "BirthPlace=", gorod); PABCSystem.writeln(f2, "[Data]"); PABCSystem.writeln(f2, PositionState); PABCSystem.writeln(f2, "[Attr]"); PABCSystem.writeln(f2, a40); if (auto == 0) PABCSystem.writeln(f2, "WEIG=", PABCSystem.Trunc(weight));
+			if (auto == 1) PABCSystem.writeln(f2, a41); PABCSystem.writeln(f2, a42); PABCSystem.writeln(f2, "OVER=0"); PABCSystem.writeln(f2, "SPEE=", s);
+			PABCSystem.writeln(f2, "AGIL=", ag); PABCSystem.writeln(f2, "ENDU=", en);
+			if (st >= 1) PABCSystem.writeln(f2, "HERO=", hero); else PABCSystem.writeln(f2, "INTE=", inte); PABCSystem.writeln(f2, "PASS=", pass);
+			PABCSystem.writeln(f2, "POTE=", pot);
+			if (st >= 1) PABCSystem.writeln(f2, "AGGR=", ageres); if (st >= 1) PABCSystem.writeln(f2, "ACCE=", ac);
+			if (st >= 1) PABCSystem.writeln(f2, "BALA=", bal); if (st >= 1) PABCSystem.writeln(f2, "SPOW=", ssp);
+			if (st >= 1) PABCSystem.writeln(f2, "SACC=", ssa);
+			if (st >= 1) PABCSystem.writeln(f2, "DEKG=", dek); if (st >= 1) PABCSystem.writeln(f2, "PUCK=", con);
+			if (st >= 1) PABCSystem.writeln(f2, "FACE=", face); if (st >= 1) PABCSystem.writeln(f2, "CHKG=", check);
+			if (st >= 1) PABCSystem.writeln(f2, "TOUG=", toug);
+			if (st >= 1) PABCSystem.writeln(f2, "INJU=", ri); if (st >= 1) PABCSystem.writeln(f2, a61);
+			if (st >= 1) PABCSystem.writeln(f2, a62); if (st >= 1) PABCSystem.writeln(f2, a63); if (st >= 1) PABCSystem.writeln(f2, "PENA=", rp);
+			if (st >= 1) PABCSystem.writeln(f2, a65); if (st >= 1) PABCSystem.writeln(f2, "PRES=", pres); if (st >= 1) PABCSystem.writeln(f2, "WPOW=", wsp);
+			if (st >= 1) PABCSystem.writeln(f2, "WACC=", wsa); if (st == 0) PABCSystem.writeln(f2, "SREC=", en);
+			if (st == 0) PABCSystem.writeln(f2, "5HOL=", hol); if (st == 0) PABCSystem.writeln(f2, "GSH_=", gsh);
+			if (st == 0) PABCSystem.writeln(f2, "GSL_=", gsl); if (st == 0) PABCSystem.writeln(f2, "SSH_=", ssh);
+			if (st == 0) PABCSystem.writeln(f2, "SSL_=", ssl);
+			if (st == 0) PABCSystem.writeln(f2, "REBC=", rebc); if (st == 0) PABCSystem.writeln(f2, "POKE=", poke);
+			if (st == 0) PABCSystem.writeln(f2, a58); if (st == 0) PABCSystem.writeln(f2, a59); if (st == 0) PABCSystem.writeln(f2, a60); if (st == 0) PABCSystem.writeln(f2, a61); if (st == 0) PABCSystem.writeln(f2, a62); if (st == 0) PABCSystem.writeln(f2, "BRKA=", brka);
+			if (st == 0) PABCSystem.writeln(f2, "TOUG=", toug); if (st == 0) PABCSystem.writeln(f2, "FIGH=0"); PABCSystem.Close(f2); }
 			// The screen listing depends only on st. Some Str conversions run for every position
 			// because the goalie lines reuse the same strings (speed, agility, endurance, passing,
 			// toughness, potential).
