@@ -79,17 +79,7 @@ public partial class overall_editor_9
         if (lang == 1) FormsABC.FormsABC.MainForm.Title = "Overall Editor 9   by Иван Петров";
         if (lang == 2) FormsABC.FormsABC.MainForm.Title = "Overall Editor 9   by Ivan Petrov";
         menu = new MainMenu();
-        if (lang == 1)
-        {
-            // Resizing to 4 ensures indices 0..3 exist before the captions are assigned.
-            Array.Resize(ref MenuCaptionsRu, 4);
-            for (int i = 0; i <= 3; i++) if (MenuCaptionsRu[i] == null || MenuCaptionsRu[i] == "") MenuCaptionsRu[i] = "";
-            MenuCaptionsRu[0] = "Файл";
-            MenuCaptionsRu[1] = "Приложения";
-            MenuCaptionsRu[2] = "Настройки";
-            MenuCaptionsRu[3] = "Помощь";
-            menu.Add(MenuCaptionsRu);
-        }
+        if (lang == 1) menu.Add(new[] { "Файл", "Приложения", "Настройки", "Помощь" });
         if (lang == 1) menu[0].Add("Открыть файл .nv2", open_nv2);
         if (lang == 1) menu[0].Add("Сохранить файл как...", save_nv2);
         if (lang == 1) menu[0].Add("Завершить программу", CloseWindows);
@@ -97,16 +87,7 @@ public partial class overall_editor_9
         if (lang == 1) menu[2].Add("Открыть настройки", Settings);
         if (lang == 1) menu[3].Add("Обсуждение программы", tema_na_forume);
         if (lang == 1) menu[3].Add("Открыть Русскую справку", spravka);
-        if (lang == 2)
-        {
-            Array.Resize(ref MenuCaptionsEn, 4);
-            for (int i = 0; i <= 3; i++) if (MenuCaptionsEn[i] == null || MenuCaptionsEn[i] == "") MenuCaptionsEn[i] = "";
-            MenuCaptionsEn[0] = "File";
-            MenuCaptionsEn[1] = "Application";
-            MenuCaptionsEn[2] = "Settings";
-            MenuCaptionsEn[3] = "Help";
-            menu.Add(MenuCaptionsEn);
-        }
+        if (lang == 2) menu.Add(new[] { "File", "Application", "Settings", "Help" });
         if (lang == 2) menu[0].Add("Open file .nv2", open_nv2);
         if (lang == 2) menu[0].Add("Save file as..", save_nv2);
         if (lang == 2) menu[0].Add("End program", CloseWindows);

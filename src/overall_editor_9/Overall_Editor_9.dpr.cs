@@ -10,8 +10,8 @@ namespace overall_editor_9
 		// The program's globals.
 		public static int a, a_nastroyki, ac, ag, ageres, amplya, amplya9999, auto, b, b4, bal, brka, check,
 			con, defen, dek, e, en, face, godik, gsh, gsl, heig, heig2, height, hero, hol, i, inte,
-			interfacenew, lang, league, log, m, my_system, newnew, number, o_goal, oint, overint, pass,
-			plusminus, poke, pot, pres, r, real_god, rebc, ri, rp, s, seas, ssa, ssh, ssl, ssp, st, stringves2,
+			interfacenew, lang, league, log, m, my_system, newnew, number, o_goal, pass,
+			plusminus, poke, pot, pres, r, real_god, rebc, ri, rp, s, seas, ssa, ssh, ssl, ssp, st,
 			toug, v, vozrast, w, wsa, wsp, x_open;
 		public static double dng, g, o, over, p, pfw, ply, rost, snp, straf, style, ves, weight;
 		public static string LogSetting, PositionState, a1, a2, a3, a4, a5, a6, a7, a8, a9, a10, a11, a12,
@@ -23,7 +23,6 @@ namespace overall_editor_9
 			nast_str_for, new_amp, new_amp_eng, number_jers, nv2_file, ostr, overstr, passstr, pokestr, potstr,
 			presstr, rebcstr, ristr, rostr, rpstr, ssastr, sshstr, sslstr, sspstr, sstr, stringb, stringrost,
 			stringves, stringvozrast, system2, tougstr, w_str, wsastr, wspstr;
-		public static string[] MenuCaptionsEn, MenuCaptionsRu;
 		public static Text f1 = new Text(), f2 = new Text(), nastroyki = new Text(), view = new Text();
 		public static System.DateTime data_now;
 		public static bool initialized;

@@ -912,8 +912,7 @@ namespace overall_editor_9
             if (lang == 2) TextBox1.AddLine(amplya1_eng);
             if (st > 0) TextBox1.AddLine(" ");
 
-            if (st > 0) oint = Pabc.Trunc(o);
-            if (st > 0) Pabc.Str(oint, ref ostr);
+            if (st > 0) Pabc.Str(Pabc.Trunc(o), ref ostr);
             if (st > 0) TextBox1.AddLine("Overal: " + ostr);
             // This Str call runs for every st, not only for skaters, because the goalkeeper
             // listing below reuses sstr. The same holds for agstr, enstr, passstr, tougstr and
@@ -964,8 +963,7 @@ namespace overall_editor_9
 
             // The goalkeeper overall on screen comes from over, not o, and is truncated the same
             // way as in the log.
-            if (st == 0) overint = Pabc.Trunc(over);
-            if (st == 0) Pabc.Str(overint, ref overstr);
+            if (st == 0) Pabc.Str(Pabc.Trunc(over), ref overstr);
             if (st == 0) TextBox1.AddLine("Overal: " + overstr);
             if (st == 0) TextBox1.AddLine("Speed: " + sstr);
             if (st == 0) TextBox1.AddLine("Recover: " + enstr);

@@ -2975,8 +2975,7 @@ namespace overall_editor_9
 				}
 				stringb = monthText + " " + dayText + ", " + yearText;
 			}
-			stringves2 = PABCSystem.PABCSystem.Trunc(ves);
-			PABCSystem.PABCSystem.Str(stringves2, ref stringves);
+			PABCSystem.PABCSystem.Str(PABCSystem.PABCSystem.Trunc(ves), ref stringves);
 			PABCSystem.PABCSystem.Str(vozrast, ref stringvozrast);
 			PABCSystem.PABCSystem.Str(rost, ref stringrost);
 			PABCSystem.PABCSystem.Str(w, ref w_str);
