@@ -3,6 +3,7 @@ using PABCSystem;
 using FormsABC;
 using System.Drawing;
 using static PABCSystem.PABCSystem;
+using static FormsABC.FormsABC;
 
 namespace overall_editor_9;
 
@@ -27,26 +28,26 @@ public partial class overall_editor_9
         // The six lines are written in the order LoadSettings reads them: language, measurement
         // system, log, league, data file, settings flag. Changing the order here without changing
         // it there breaks loading.
-        PABCSystem.PABCSystem.AssignFile(nastroyki, "nastroyki.ini");
-        PABCSystem.PABCSystem.Rewrite(nastroyki);
+        AssignFile(nastroyki, "nastroyki.ini");
+        Rewrite(nastroyki);
 
         // The first four lines are the values LoadSettings read, written back unchanged, so only
         // the data-file line changes.
-        PABCSystem.PABCSystem.writeln(nastroyki, lang2);
-        PABCSystem.PABCSystem.writeln(nastroyki, system2);
-        PABCSystem.PABCSystem.writeln(nastroyki, LogSetting);
-        PABCSystem.PABCSystem.writeln(nastroyki, league2);
+        writeln(nastroyki, lang2);
+        writeln(nastroyki, system2);
+        writeln(nastroyki, LogSetting);
+        writeln(nastroyki, league2);
 
         // The "nv2_file=" prefix is 9 characters, and LoadSettings cuts exactly 9 characters off.
-        PABCSystem.PABCSystem.writeln(nastroyki, "nv2_file=", nv2_file);
-        PABCSystem.PABCSystem.writeln(nastroyki, nast_str_for);
-        PABCSystem.PABCSystem.Close(nastroyki);
+        writeln(nastroyki, "nv2_file=", nv2_file);
+        writeln(nastroyki, nast_str_for);
+        Close(nastroyki);
         x_open = 2;
         // The file is closed before the new process starts, so the new copy reads the finished
         // settings file.
-        PABCSystem.PABCSystem.Exec(PABCSystem.PABCSystem.GetEXEFileName());
+        Exec(GetEXEFileName());
 
-        FormsABC.FormsABC.MainForm.Close();
+        MainForm.Close();
     }
 
     /// <summary>
@@ -76,8 +77,8 @@ public partial class overall_editor_9
     /// </summary>
     public static void nachalo()
     {
-        if (lang == 1) FormsABC.FormsABC.MainForm.Title = "Overall Editor 9   by Иван Петров";
-        if (lang == 2) FormsABC.FormsABC.MainForm.Title = "Overall Editor 9   by Ivan Petrov";
+        if (lang == 1) MainForm.Title = "Overall Editor 9   by Иван Петров";
+        if (lang == 2) MainForm.Title = "Overall Editor 9   by Ivan Petrov";
         menu = new MainMenu();
         if (lang == 1) menu.Add(new[] { "Файл", "Приложения", "Настройки", "Помощь" });
         if (lang == 1) menu[0].Add("Открыть файл .nv2", open_nv2);
@@ -101,12 +102,12 @@ public partial class overall_editor_9
 
         // The panel is docked on the left at 190 pixels, and controls created after this line go
         // onto the main form itself.
-        FormsABC.FormsABC.MainPanel.Dock = System.Windows.Forms.DockStyle.Left;
-        FormsABC.FormsABC.MainPanel.Width = 190;
-        FormsABC.FormsABC.ParentControl = FormsABC.FormsABC.MainForm;
+        MainPanel.Dock = System.Windows.Forms.DockStyle.Left;
+        MainPanel.Width = 190;
+        ParentControl = MainForm;
         TextBox1 = new TextBox();
         TextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-        FormsABC.FormsABC.MainForm.NetForm().Icon = new Icon("badge.ico");
+        MainForm.NetForm().Icon = new Icon("badge.ico");
     }
 
     public static void openfile()
@@ -173,8 +174,8 @@ public partial class overall_editor_9
         Close(nastroyki);
         // A new copy is started only from the "save and start" button. Halt then ends this process
         // in both cases.
-        if (a_nastroyki == 2) PABCSystem.PABCSystem.Exec(PABCSystem.PABCSystem.GetEXEFileName());
-        PABCSystem.PABCSystem.Halt();
+        if (a_nastroyki == 2) Exec(GetEXEFileName());
+        Halt();
     }
 
     /// <summary>
@@ -194,10 +195,10 @@ public partial class overall_editor_9
     {
         if (lang == 1)
         {
-            FormsABC.FormsABC.MainForm.Title = "Настройки Overal Editor 9";
-            FormsABC.FormsABC.MainForm.SetSize(350, 450);
-            FormsABC.FormsABC.MainForm.CenterOnScreen();
-            FormsABC.FormsABC.MainForm.NetForm().Icon = new Icon("badge.ico");
+            MainForm.Title = "Настройки Overal Editor 9";
+            MainForm.SetSize(350, 450);
+            MainForm.CenterOnScreen();
+            MainForm.NetForm().Icon = new Icon("badge.ico");
             leagbreak = new FlowBreak(25);
             lang_nast_new = new TextLabel("Язык: ");
             langnast = new ComboBox();
@@ -270,9 +271,9 @@ public partial class overall_editor_9
 
         if (lang == 2)
         {
-            FormsABC.FormsABC.MainForm.Title = "Settings Overal Editor 9";
-            FormsABC.FormsABC.MainForm.SetSize(350, 450);
-            FormsABC.FormsABC.MainForm.CenterOnScreen();
+            MainForm.Title = "Settings Overal Editor 9";
+            MainForm.SetSize(350, 450);
+            MainForm.CenterOnScreen();
 
             leagbreak = new FlowBreak(25);
             lang_nast_new = new TextLabel("Language: ");
@@ -441,7 +442,7 @@ public partial class overall_editor_9
         {
             initialized = true;
             // Clearing this flag marks the program as a windowed application.
-            PABCSystem.PABCSystem.IsConsoleApplication = false;
+            IsConsoleApplication = false;
             FirstUnit.FirstUnitModule.Initialize();
             SecondUnit.SecondUnitModule.Initialize();
         }
