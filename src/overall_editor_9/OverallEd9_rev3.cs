@@ -119,7 +119,7 @@ public partial class overall_editor_9
     /// Writes nastroyki.ini from the settings combo boxes, in the line order LoadSettings expects,
     /// then ends the process.
     /// </summary>
-    public static void saveandexitClick_new()
+    public static void saveandexitClick()
     {
         Assign(nastroyki, "nastroyki.ini");
         Rewrite(nastroyki);
@@ -184,7 +184,7 @@ public partial class overall_editor_9
     public static void saveandexitClick2()
     {
         a_nastroyki = 2;
-        saveandexitClick_new();
+        saveandexitClick();
     }
 
     /// <summary>
@@ -200,7 +200,7 @@ public partial class overall_editor_9
             MainForm.CenterOnScreen();
             MainForm.NetForm().Icon = new Icon("badge.ico");
             leagbreak = new FlowBreak(25);
-            lang_nast_new = new TextLabel("Язык: ");
+            langlabel = new TextLabel("Язык: ");
             langnast = new ComboBox();
             langnast.Items.Add("Русский");
             langnast.Items.Add("Английский");
@@ -264,7 +264,7 @@ public partial class overall_editor_9
             leagnast.Width = 200;
             leagbreak = new FlowBreak(25);
             saveandexit1 = new Button("Сохранить и выйти");
-            saveandexit1.Click += saveandexitClick_new;
+            saveandexit1.Click += saveandexitClick;
             saveandexit2 = new Button("Сохранить и запустить программу");
             saveandexit2.Click += saveandexitClick2;
         }
@@ -276,7 +276,7 @@ public partial class overall_editor_9
             MainForm.CenterOnScreen();
 
             leagbreak = new FlowBreak(25);
-            lang_nast_new = new TextLabel("Language: ");
+            langlabel = new TextLabel("Language: ");
             langnast = new ComboBox();
             langnast.Items.Add("Russian");
             langnast.Items.Add("English");
@@ -332,13 +332,13 @@ public partial class overall_editor_9
             leagnast.Width = 200;
             leagbreak = new FlowBreak(25);
             saveandexit1 = new Button("Save and exit");
-            saveandexit1.Click += saveandexitClick_new;
+            saveandexit1.Click += saveandexitClick;
             saveandexit2 = new Button("Save and start programm");
             saveandexit2.Click += saveandexitClick2;
         }
     }
 
-    public static void nastroyki_pr_new()
+    public static void open_nastroyki()
     {
         a_nastroyki = 0;
         nastroyki_programm();
@@ -430,7 +430,7 @@ public partial class overall_editor_9
         real_god = data_now.Year;
 
         if (a_nastroyki > 0) nachalo();
-        else nastroyki_pr_new();
+        else open_nastroyki();
     }
 
     /// <summary>

@@ -8,9 +8,9 @@ namespace overall_editor_9
 	public partial class overall_editor_9 
 	{ 
 		// The program's globals.
-		public static int a, a_nastroyki, ac, ag, ageres, amplya, amplya9999, auto, b, b4, bal, brka, check,
-			con, defen, dek, e, en, face, godik, gsh, gsl, heig, heig2, height, hero, hol, i, inte,
-			interfacenew, lang, league, log, m, my_system, newnew, number, o_goal, pass,
+		public static int a, a_nastroyki, ac, ag, ageres, amplua_index, amplya, auto, b, b4, bal, brka,
+			check, con, defen, dek, e, en, face, goalie_style, godik, gsh, gsl, heig, heig2, height, hero,
+			hol, i, inte, interfacenew, lang, league, log, m, my_system, number, o_goal, pass,
 			plusminus, poke, pot, pres, r, real_god, rebc, ri, rp, s, seas, ssa, ssh, ssl, ssp, st,
 			toug, v, vozrast, w, wsa, wsp, x_open;
 		public static double dng, g, o, over, p, pfw, ply, rost, snp, straf, style, ves, weight;
@@ -27,7 +27,7 @@ namespace overall_editor_9
 		public static System.DateTime data_now;
 		public static bool initialized;
 		public static MainMenu menu;
-		public static TextLabel SystemLabel, lang_nast_new, leaglabel, loglabel, tl1, tl2, tl3, tl4, tl5,
+		public static TextLabel SystemLabel, langlabel, leaglabel, loglabel, tl1, tl2, tl3, tl4, tl5,
 			tl6;
 		public static FlowBreak fb1, fb2, fb3, fb4, fb5, fb6, fb7, fb8, fb9, fb10, fb11, fb12, fb13,
 			leagbreak;

@@ -20,36 +20,36 @@ namespace overall_editor_9
 			string dayText = "";
 			string monthText = "";
 			string yearText = "";
-			// With auto == 0 the position comes from the combo box index. With auto == 1 newnew
-			// keeps whatever value it had before, and PositionState is later overwritten by the
-			// value read from the file.
+			// With auto == 0 the position comes from the combo box index. With auto == 1
+			// amplua_index keeps whatever value it had before, and PositionState is later
+			// overwritten by the value read from the file.
 			if (auto == 0)
 			{
-				newnew = ampluabox.SelectedIndex;
+				amplua_index = ampluabox.SelectedIndex;
 			}
-			if (newnew == 0)
+			if (amplua_index == 0)
 			{
 				PositionState = "Position=1";
 			}
-			if (newnew == 1)
+			if (amplua_index == 1)
 			{
 				PositionState = "Position=2";
 			}
-			if (newnew == 2)
+			if (amplua_index == 2)
 			{
 				PositionState = "Position=3";
 			}
-			if (newnew == 3)
+			if (amplua_index == 3)
 			{
 				PositionState = "Position=4";
 			}
-			if (newnew == 4)
+			if (amplua_index == 4)
 			{
 				PositionState = "Position=5";
 			}
 			// A value of 0 in st marks a goalkeeper (index 4, "Position=5"). The value is
 			// recomputed from PositionState further down, after the file has been read.
-			if (newnew == 4)
+			if (amplua_index == 4)
 			{
 				st = 0;
 			}

@@ -243,10 +243,11 @@ namespace overall_editor_9
 			// forward style was power forward and to 6 otherwise. st is then set again from
 			// PositionState, so Position=5 is 0, the goalie.
 			if (ply > 0.0) amplya = 2; if (dng > 0.0) amplya = 3; if (snp > 0.0) amplya = 4; defen = 0; if (PositionState == "Position=4") defen = 1; if (defen * 10 + amplya == 11) amplya = 5; if (defen * 10 + amplya > 11) amplya = 6; if (PositionState == "Position=5") st = 0; if (PositionState == "Position=1") st = 1; if (PositionState == "Position=2") st = 2; if (PositionState == "Position=3") st = 3; if (PositionState == "Position=4") st = 4; if (amplya == 1) amplya1 = "PFW (силовик)"; if (amplya == 2) amplya1 = "PLY (разыгрывающий)"; if (amplya == 3) amplya1 = "DNG (технарь)"; if (amplya == 4) amplya1 = "SNP (снайпер)";
-			// a58 comes from amplya9999, which is set elsewhere, and when set it replaces the
-			// style text with a goalie style. st*10+auto equal to 0 means a goalie entered by
-			// hand, and it sets the goalie-only lines.
-			if (amplya == 5) amplya1 = "DD (защитник-домосед)"; if (amplya == 6) amplya1 = "OD (атакующий защитник)"; if (amplya == 1) amplya1_eng = "PFW (tough gay)"; if (amplya == 2) amplya1_eng = "PLY (playmaker)"; if (amplya == 3) amplya1_eng = "DNG (dribler)"; if (amplya == 4) amplya1_eng = "SNP (sniper)"; if (amplya == 5) amplya1_eng = "DD (defensive)"; if (amplya == 6) amplya1_eng = "OD (offensive)"; if (amplya9999 == 1) a58 = "STYL=0"; if (amplya9999 == 2) a58 = "STYL=1"; if (amplya9999 == 3) a58 = "STYL=2"; if (st * 10 + auto == 0) a59 = "POSI=2";
+			// goalie_style 1..3 picks the STYL line a58, and the goalie style text with it.
+			// Nothing in the program sets goalie_style, so a58 keeps the line read from the file.
+			// st*10+auto equal to 0 means a goalie entered by hand, and it sets the goalie-only
+			// lines.
+			if (amplya == 5) amplya1 = "DD (защитник-домосед)"; if (amplya == 6) amplya1 = "OD (атакующий защитник)"; if (amplya == 1) amplya1_eng = "PFW (tough gay)"; if (amplya == 2) amplya1_eng = "PLY (playmaker)"; if (amplya == 3) amplya1_eng = "DNG (dribler)"; if (amplya == 4) amplya1_eng = "SNP (sniper)"; if (amplya == 5) amplya1_eng = "DD (defensive)"; if (amplya == 6) amplya1_eng = "OD (offensive)"; if (goalie_style == 1) a58 = "STYL=0"; if (goalie_style == 2) a58 = "STYL=1"; if (goalie_style == 3) a58 = "STYL=2"; if (st * 10 + auto == 0) a59 = "POSI=2";
 			if (st * 10 + auto == 0) a60 = "FLOP=0"; if (st * 10 + auto == 0) a61 = "CONS=2"; if (st * 10 + auto == 0) a62 = "PADL=0"; if (a58 == "STYL=0") amplya1 = "СТС (вратарь)"; if (a58 == "STYL=1") amplya1 = "КОМ (вратарь)"; if (a58 == "STYL=2") amplya1 = "ББЧ (вратарь)"; if (a58 == "STYL=0") amplya1_eng = "Stand-up (goalkeeper)"; if (a58 == "STYL=1") amplya1_eng = "Hybrid (goalkeeper)";
 			// For hand entry the surname is cut from its second character, up to 50 characters.
 			// For skaters entered by hand, the codes 10, 20, 30 and 40 set the four flag lines
