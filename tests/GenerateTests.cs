@@ -28,8 +28,8 @@ namespace tests
             Assert.Equal("Ivan Ivanov (" + Year + ") - 183 sm; 89 kg", log[3]);
             Assert.Contains("Faceoffs: 88", log);
             string overall = log.Single(l => l.StartsWith("Overal: "));
-            Assert.Equal(new[] { overall, "Speed: " + Rating(record, "SPEE") }, TextBox1.Lines.Skip(2).Take(2));
-            Assert.Contains("Faceoffs: 88", TextBox1.Lines);
+            Assert.Equal(new[] { overall, "Speed: " + Rating(record, "SPEE") }, RatingsBox.Lines.Skip(2).Take(2));
+            Assert.Contains("Faceoffs: 88", RatingsBox.Lines);
         }
 
         [Fact]
@@ -54,7 +54,7 @@ namespace tests
             var log = Read("log.txt");
             Assert.Equal("Butterfly (goalkeeper)", log[4]);
             Assert.Contains("Intensity: 84", log);
-            Assert.Equal(new[] { "Butterfly (goalkeeper)", log.Single(l => l.StartsWith("Overal: ")), "Speed: " + Rating(record, "SPEE") }, TextBox1.Lines.Take(3));
+            Assert.Equal(new[] { "Butterfly (goalkeeper)", log.Single(l => l.StartsWith("Overal: ")), "Speed: " + Rating(record, "SPEE") }, RatingsBox.Lines.Take(3));
         }
 
         [Fact]
@@ -79,7 +79,7 @@ namespace tests
             }
             Assert.Equal(Read("attributes.nv2"), Read("saved.nv2"));
             Assert.Equal(68, Read("saved.nv2").Length);
-            Assert.Contains("Overal: " + (int)o, TextBox1.Lines);
+            Assert.Contains("Overal: " + (int)o, RatingsBox.Lines);
         }
     }
 }

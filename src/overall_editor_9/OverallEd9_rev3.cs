@@ -105,8 +105,8 @@ public partial class overall_editor_9
         MainPanel.Dock = System.Windows.Forms.DockStyle.Left;
         MainPanel.Width = 190;
         ParentControl = MainForm;
-        TextBox1 = new TextBox();
-        TextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+        RatingsBox = new TextBox();
+        RatingsBox.Dock = System.Windows.Forms.DockStyle.Fill;
         MainForm.NetForm().Icon = new Icon("badge.ico");
     }
 

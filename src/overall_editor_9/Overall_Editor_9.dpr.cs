@@ -34,7 +34,7 @@ namespace overall_editor_9
 		public static IntegerField facefield, gfield, heightfield, mfield, nomerstr, pfield, plusminusfield,
 			procentbroskovfield, straffield, weightfield;
 		public static ComboBox ampluabox, langnast, leagnast, lognast, sinast;
-		public static TextBox TextBox1, familystr, namestr;
+		public static TextBox RatingsBox, familystr, namestr;
 		public static Button OkButton, saveandexit1, saveandexit2;
 		public static Space s1;
 

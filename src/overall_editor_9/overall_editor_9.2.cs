@@ -908,88 +908,88 @@ namespace overall_editor_9
 
             // lang 1 shows the first label and lang 2 the English one. Any other value shows no
             // label.
-            if (lang == 1) TextBox1.AddLine(amplya1);
-            if (lang == 2) TextBox1.AddLine(amplya1_eng);
-            if (st > 0) TextBox1.AddLine(" ");
+            if (lang == 1) RatingsBox.AddLine(amplya1);
+            if (lang == 2) RatingsBox.AddLine(amplya1_eng);
+            if (st > 0) RatingsBox.AddLine(" ");
 
             if (st > 0) Pabc.Str(Pabc.Trunc(o), ref ostr);
-            if (st > 0) TextBox1.AddLine("Overal: " + ostr);
+            if (st > 0) RatingsBox.AddLine("Overal: " + ostr);
             // This Str call runs for every st, not only for skaters, because the goalkeeper
             // listing below reuses sstr. The same holds for agstr, enstr, passstr, tougstr and
             // potstr. If any of these six is moved under the st > 0 guard, the goalkeeper screen
             // shows a stale or empty value.
             Pabc.Str(s, ref sstr);
-            if (st > 0) TextBox1.AddLine("Speed: " + sstr);
+            if (st > 0) RatingsBox.AddLine("Speed: " + sstr);
             if (st > 0) Pabc.Str(ac, ref acstr);
-            if (st > 0) TextBox1.AddLine("Acceleration: " + acstr);
+            if (st > 0) RatingsBox.AddLine("Acceleration: " + acstr);
             Pabc.Str(ag, ref agstr);
-            if (st > 0) TextBox1.AddLine("Agility: " + agstr);
+            if (st > 0) RatingsBox.AddLine("Agility: " + agstr);
             if (st > 0) Pabc.Str(dek, ref dekstr);
-            if (st > 0) TextBox1.AddLine("Deking Ability: " + dekstr);
+            if (st > 0) RatingsBox.AddLine("Deking Ability: " + dekstr);
             if (st > 0) Pabc.Str(bal, ref balstr);
-            if (st > 0) TextBox1.AddLine("Balance: " + balstr);
+            if (st > 0) RatingsBox.AddLine("Balance: " + balstr);
             if (st > 0) Pabc.Str(con, ref constr);
-            if (st > 0) TextBox1.AddLine("Puck Control: " + constr);
+            if (st > 0) RatingsBox.AddLine("Puck Control: " + constr);
             Pabc.Str(en, ref enstr);
-            if (st > 0) TextBox1.AddLine("Endurance: " + enstr);
+            if (st > 0) RatingsBox.AddLine("Endurance: " + enstr);
             if (st > 0) Pabc.Str(face, ref facestr);
-            if (st > 0) TextBox1.AddLine("Faceoffs: " + facestr);
+            if (st > 0) RatingsBox.AddLine("Faceoffs: " + facestr);
             Pabc.Str(pass, ref passstr);
-            if (st > 0) TextBox1.AddLine("Passing: " + passstr);
+            if (st > 0) RatingsBox.AddLine("Passing: " + passstr);
             if (st > 0) Pabc.Str(ssp, ref sspstr);
-            if (st > 0) TextBox1.AddLine("Slap Shot Power: " + sspstr);
+            if (st > 0) RatingsBox.AddLine("Slap Shot Power: " + sspstr);
             if (st > 0) Pabc.Str(ssa, ref ssastr);
-            if (st > 0) TextBox1.AddLine("Slap Shot Accur: " + ssastr);
+            if (st > 0) RatingsBox.AddLine("Slap Shot Accur: " + ssastr);
             if (st > 0) Pabc.Str(wsp, ref wspstr);
-            if (st > 0) TextBox1.AddLine("Wrist Shot Power: " + wspstr);
+            if (st > 0) RatingsBox.AddLine("Wrist Shot Power: " + wspstr);
             if (st > 0) Pabc.Str(wsa, ref wsastr);
-            if (st > 0) TextBox1.AddLine("Wrist Shot Accur: " + wsastr);
+            if (st > 0) RatingsBox.AddLine("Wrist Shot Accur: " + wsastr);
             if (st > 0) Pabc.Str(hero, ref herostr);
-            if (st > 0) TextBox1.AddLine("Hero Rating: " + herostr);
+            if (st > 0) RatingsBox.AddLine("Hero Rating: " + herostr);
             if (st > 0) Pabc.Str(ageres, ref ageresstr);
-            if (st > 0) TextBox1.AddLine("Agressiveness: " + ageresstr);
+            if (st > 0) RatingsBox.AddLine("Agressiveness: " + ageresstr);
             if (st > 0) Pabc.Str(check, ref checkstr);
-            if (st > 0) TextBox1.AddLine("Checking: " + checkstr);
+            if (st > 0) RatingsBox.AddLine("Checking: " + checkstr);
             Pabc.Str(toug, ref tougstr);
-            if (st > 0) TextBox1.AddLine("Toughness: " + tougstr);
+            if (st > 0) RatingsBox.AddLine("Toughness: " + tougstr);
             if (st > 0) Pabc.Str(rp, ref rpstr);
-            if (st > 0) TextBox1.AddLine("Resist Penalties: " + rpstr);
+            if (st > 0) RatingsBox.AddLine("Resist Penalties: " + rpstr);
             if (st > 0) Pabc.Str(ri, ref ristr);
-            if (st > 0) TextBox1.AddLine("Resist Injuries: " + ristr);
+            if (st > 0) RatingsBox.AddLine("Resist Injuries: " + ristr);
             Pabc.Str(pot, ref potstr);
-            if (st > 0) TextBox1.AddLine("Potential: " + potstr);
+            if (st > 0) RatingsBox.AddLine("Potential: " + potstr);
             if (st > 0) Pabc.Str(pres, ref presstr);
-            if (st > 0) TextBox1.AddLine("Prestige: " + presstr);
+            if (st > 0) RatingsBox.AddLine("Prestige: " + presstr);
 
             // The goalkeeper overall on screen comes from over, not o, and is truncated the same
             // way as in the log.
             if (st == 0) Pabc.Str(Pabc.Trunc(over), ref overstr);
-            if (st == 0) TextBox1.AddLine("Overal: " + overstr);
-            if (st == 0) TextBox1.AddLine("Speed: " + sstr);
-            if (st == 0) TextBox1.AddLine("Recover: " + enstr);
-            if (st == 0) TextBox1.AddLine("Agility: " + agstr);
+            if (st == 0) RatingsBox.AddLine("Overal: " + overstr);
+            if (st == 0) RatingsBox.AddLine("Speed: " + sstr);
+            if (st == 0) RatingsBox.AddLine("Recover: " + enstr);
+            if (st == 0) RatingsBox.AddLine("Agility: " + agstr);
             if (st == 0) Pabc.Str(brka, ref brkastr);
-            if (st == 0) TextBox1.AddLine("Breakaways: " + brkastr);
+            if (st == 0) RatingsBox.AddLine("Breakaways: " + brkastr);
             if (st == 0) Pabc.Str(hol, ref holstr);
-            if (st == 0) TextBox1.AddLine("Five Hole: " + holstr);
+            if (st == 0) RatingsBox.AddLine("Five Hole: " + holstr);
             if (st == 0) Pabc.Str(rebc, ref rebcstr);
-            if (st == 0) TextBox1.AddLine("Rebound Control: " + rebcstr);
-            if (st == 0) TextBox1.AddLine("Endurance: " + enstr);
-            if (st == 0) TextBox1.AddLine("Passing: " + passstr);
+            if (st == 0) RatingsBox.AddLine("Rebound Control: " + rebcstr);
+            if (st == 0) RatingsBox.AddLine("Endurance: " + enstr);
+            if (st == 0) RatingsBox.AddLine("Passing: " + passstr);
             if (st == 0) Pabc.Str(gsh, ref gshstr);
-            if (st == 0) TextBox1.AddLine("Glove High: " + gshstr);
+            if (st == 0) RatingsBox.AddLine("Glove High: " + gshstr);
             if (st == 0) Pabc.Str(gsl, ref gslstr);
-            if (st == 0) TextBox1.AddLine("Glove Low: " + gslstr);
+            if (st == 0) RatingsBox.AddLine("Glove Low: " + gslstr);
             if (st == 0) Pabc.Str(ssh, ref sshstr);
-            if (st == 0) TextBox1.AddLine("Stick High: " + sshstr);
+            if (st == 0) RatingsBox.AddLine("Stick High: " + sshstr);
             if (st == 0) Pabc.Str(ssl, ref sslstr);
-            if (st == 0) TextBox1.AddLine("Stick Low: " + sslstr);
+            if (st == 0) RatingsBox.AddLine("Stick Low: " + sslstr);
             if (st == 0) Pabc.Str(poke, ref pokestr);
-            if (st == 0) TextBox1.AddLine("Poke Check: " + pokestr);
-            if (st == 0) TextBox1.AddLine("Toughness: " + tougstr);
+            if (st == 0) RatingsBox.AddLine("Poke Check: " + pokestr);
+            if (st == 0) RatingsBox.AddLine("Toughness: " + tougstr);
             if (st == 0) Pabc.Str(inte, ref intestr);
-            if (st == 0) TextBox1.AddLine("Intensity: " + intestr);
-            if (st == 0) TextBox1.AddLine("Potential: " + potstr);
+            if (st == 0) RatingsBox.AddLine("Intensity: " + intestr);
+            if (st == 0) RatingsBox.AddLine("Potential: " + potstr);
         }
     }
 }

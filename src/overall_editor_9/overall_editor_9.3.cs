@@ -7,7 +7,7 @@ public partial class overall_editor_9
     /// </summary>
     public static void myclick1()
     {
-        TextBox1.Text = "";
+        RatingsBox.Text = "";
         // Exact string match; any other state takes the general path.
         if (PositionState == "Position=5")
             myclickvratari();
