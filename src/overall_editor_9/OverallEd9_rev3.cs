@@ -448,7 +448,3 @@ public partial class overall_editor_9
         }
     }
 }
-
-public class MetadataAttribute : Attribute
-{
-}

@@ -3,7 +3,6 @@ using PABCSystem;
 
 namespace overall_editor_9
 {
-	[MetadataAttribute]
 	public partial class overall_editor_9
 	{
 		/// <summary>
