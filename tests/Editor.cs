@@ -15,7 +15,11 @@ namespace tests
     /// <summary>Takes the test's window off the screen when the test ends.</summary>
     public abstract class EditorTest : IDisposable
     {
-        public void Dispose() => MainForm?.Dispose();
+        public void Dispose()
+        {
+            MainForm?.Dispose();
+            Application.DoEvents();   // sends the window's removal to the X server now, not once another test's window is up
+        }
     }
 
     /// <summary>Starts the program's own code in a new working folder, as a new process would.</summary>
@@ -91,11 +95,20 @@ namespace tests
             MainPanel.Controls.OfType<System.Windows.Forms.Button>().Single().PerformClick();
         }
 
-        /// <summary>Answers the modal dialog with this title, when it opens, by typing a name, or cancels it.</summary>
-        public static System.Diagnostics.Process Answer(string title, string name)
+        /// <summary>Shows a modal file dialog and answers it, once it is on screen, by choosing this file name, or cancels it.</summary>
+        public static void Answer(string title, string name, Action show)
         {
-            string keys = name == null ? "xdotool key Escape" : $"xdotool type --delay 20 '{name}' && xdotool key Return";
-            return System.Diagnostics.Process.Start("bash", $"-c \"w=$(xdotool search --sync --onlyvisible --name '^{title}$' | head -1) && sleep 1 && xdotool windowfocus $w && sleep 0.5 && {keys}\"");
+            using var timer = new Timer { Interval = 200 };
+            timer.Tick += (o, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                if (name != null) dialog.ActiveControl.Text = name;
+                ((System.Windows.Forms.Button)(name == null ? dialog.CancelButton : dialog.AcceptButton)).PerformClick();
+            };
+            timer.Start();
+            show();
         }
 
         /// <summary>The value of a KEY=value line of a written player file.</summary>

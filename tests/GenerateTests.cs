@@ -63,20 +63,11 @@ namespace tests
             Start(Ini(log: "no"), Player(2));
             mfield.Value = 82;
             gfield.Value = 30;
-            using (var answer = Answer("Save file as", null))
-            {
-                save_nv2(null);
-                answer.WaitForExit();
-            }
-            System.Windows.Forms.Application.DoEvents();   // the closed dialog leaves the screen
+            Answer("Save file as", null, () => save_nv2(null));
             Assert.Equal(new[] { "attributes.nv2", "badge.ico", "nastroyki.ini" }, Directory.GetFiles(Folder).Select(System.IO.Path.GetFileName).OrderBy(n => n));
             Assert.Equal("attributes.nv2", nv2_file);
             string chosen = Editor.Path("saved.nv2");
-            using (var answer = Answer("Save file as", chosen))
-            {
-                save_nv2(null);
-                answer.WaitForExit();
-            }
+            Answer("Save file as", chosen, () => save_nv2(null));
             Assert.Equal(Read("attributes.nv2"), Read("saved.nv2"));
             Assert.Equal(68, Read("saved.nv2").Length);
             Assert.Contains("Overal: " + (int)o, RatingsBox.Lines);
