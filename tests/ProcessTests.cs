@@ -38,7 +38,7 @@ namespace tests
         /// <summary>The id of the window with this title, once it shows.</summary>
         public static string Window(string title)
         {
-            string window = Xdotool($"search --sync --name '^{title}$'").Split('\n')[0];
+            string window = Xdotool($"search --sync --onlyvisible --name '^{title}$'").Split('\n')[0];
             Xdotool("windowfocus " + window);
             return window;
         }
@@ -106,13 +106,14 @@ namespace tests
             using var program = new Program(Ini(), ("attributes.nv2", Player(1)), ("goalie.nv2", Player(5)));
             string window = Program.Window(Program.EditorTitle);
             Program.Click(window, 27, 14);     // File
-            Program.Click(window, 99, 37);     // Open file .nv2
+            Program.Xdotool("key Down Return");   // Open file .nv2
             Program.Window("Open");
             Program.Xdotool($"type --delay 20 '{program.Path("goalie.nv2")}'");
             Program.Xdotool("key Return");
             program.Exited();
             Assert.Equal("nv2_file=" + program.Path("goalie.nv2"), File.ReadAllLines(program.Path("nastroyki.ini"))[4]);
             Program.Click(Program.Window(Program.EditorTitle), 60, 242);   // the goalkeeper's Generate
+            for (int i = 0; i < 40 && File.ReadAllLines(program.Path("attributes.nv2")).Length != 65; i++) System.Threading.Thread.Sleep(250);
             Assert.Equal(65, File.ReadAllLines(program.Path("attributes.nv2")).Length);
         }
 
@@ -122,7 +123,7 @@ namespace tests
             using var program = new Program(Ini(), ("attributes.nv2", Player(1)));
             string window = Program.Window(Program.EditorTitle);
             Program.Click(window, 27, 14);
-            Program.Click(window, 99, 37);
+            Program.Xdotool("key Down Return");
             Program.Window("Open");
             Program.Xdotool("key Escape");
             Assert.False(program.First.WaitForExit(3000), "the program ended");
@@ -135,7 +136,7 @@ namespace tests
             using var program = new Program(Ini(), ("attributes.nv2", Player(1)));
             string window = Program.Window(Program.EditorTitle);
             Program.Click(window, 163, 14);    // Settings
-            Program.Click(window, 222, 38);    // Open settings
+            Program.Xdotool("key Down Return");   // Open settings
             program.Exited();
             Assert.Equal(Ini(settings: "yes"), File.ReadAllLines(program.Path("nastroyki.ini")));
             Program.Window(Program.SettingsTitle);
@@ -147,7 +148,7 @@ namespace tests
             using var program = new Program(Ini(), ("attributes.nv2", Player(1)));
             string window = Program.Window(Program.EditorTitle);
             Program.Click(window, 27, 14);
-            Program.Click(window, 95, 81);     // End program
+            Program.Xdotool("key Down Down Down Return");   // End program
             program.Exited();
         }
     }
